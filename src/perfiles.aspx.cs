@@ -1,0 +1,666 @@
+using System;
+using GeneXus.Data;
+using GeneXus.Data.NTier;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+using GeneXus.Web;
+using GeneXus.Http;
+using GeneXus.Encryption;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.HtmlControls;
+using System.Xml.Serialization;
+using System.Web.SessionState;
+using GeneXus.Application;
+using GeneXus.Controls;
+using GeneXus.Search;
+using GeneXus.Programs;
+using System.Data.SqlClient;
+using GeneXus.Data.ADO;
+using GeneXus.Db.Upd;
+namespace GeneXus.Programs {
+	public partial class perfiles : GXDataArea, IRequiresSessionState
+	{
+		/// <summary>
+		/// Rebuilds the page state before events run. On a POST it reads and range-checks every
+		/// posted field, reads the saved Z values, and verifies the mode hash before continuing. On
+		/// a GET it settles the mode and loads the record for display, update or delete. Any failed
+		/// check sets AnyError to 1 so later steps can skip work.
+		/// </summary>
+		protected void standaloneStartupServer( )
+		{
+			// wbGlbDoneStart is 0 while the Start event runs and 1 afterwards. Code that checks it
+			// can tell whether Start has finished.
+			context.wbGlbDoneStart = 0;
+			/* Execute Start event if defined. */
+			/* Execute user event: Start */
+			E11092 ();
+			context.wbGlbDoneStart = 1;
+			// Defaults are applied after Start, so values Start sets on properties may be
+			// overwritten here.
+			assign_properties_default( ) ;
+			// If Start reported an error, nothing is read or loaded for this request.
+			if ( ( AnyError == 0 ) )
+			{
+				// On a POST the posted form is the source of every field. On any other method the
+				// record is loaded from the store by its key.
+				if ( StringUtil.StrCmp(context.GetRequestMethod( ), "POST")==0 )
+				{
+					A4Perfiles_Email = cgiGet( edtPerfiles_Email_Internalname);
+					context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A4Perfiles_Email", A4Perfiles_Email);
+					A31Perfiles_Foto = cgiGet( edtPerfiles_Foto_Internalname);
+					n31Perfiles_Foto = false;
+					context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A31Perfiles_Foto", A31Perfiles_Foto);
+					// The photo counts as null when it is empty or only spaces. The earlier n31 =
+					// false is overwritten here, so only this result matters.
+					n31Perfiles_Foto = (String.IsNullOrEmpty(StringUtil.RTrim( A31Perfiles_Foto)) ? true : false);
+					A32UNombreUsuario = cgiGet( edtUNombreUsuario_Internalname);
+					context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A32UNombreUsuario", A32UNombreUsuario);
+					A33Perfiles_Nombre = cgiGet( edtPerfiles_Nombre_Internalname);
+					context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A33Perfiles_Nombre", A33Perfiles_Nombre);
+					A34UApellido = cgiGet( edtUApellido_Internalname);
+					context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A34UApellido", A34UApellido);
+					// Each one-digit filter must lie between 0 and 9 inclusive. The text is parsed
+					// with ',' as the thousands separator and '.' as the decimal point, so "3.7"
+					// passes. It is then cast to short, which truncates it to 3.
+					if ( ( context.localUtil.CToN( cgiGet( edtUFiltroAutomatico_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtUFiltroAutomatico_Internalname), ",", ".") > Convert.ToDecimal( 9 )) )
+					{
+						GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "UFILTROAUTOMATICO");
+						AnyError = 1;
+						GX_FocusControl = edtUFiltroAutomatico_Internalname;
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "GX_FocusControl", GX_FocusControl);
+						wbErr = true;
+						// On an out-of-range value the field is reset to 0 and echoed back, while
+						// AnyError blocks the save. Focus moves to the first failing field only in
+						// the sense that each later failure overwrites GX_FocusControl, so the
+						// last failing field gets focus.
+						A35UFiltroAutomatico = 0;
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A35UFiltroAutomatico", StringUtil.Str( (decimal)(A35UFiltroAutomatico), 1, 0));
+					}
+					else
+					{
+						A35UFiltroAutomatico = (short)(context.localUtil.CToN( cgiGet( edtUFiltroAutomatico_Internalname), ",", "."));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A35UFiltroAutomatico", StringUtil.Str( (decimal)(A35UFiltroAutomatico), 1, 0));
+					}
+					if ( ( context.localUtil.CToN( cgiGet( edtUFiltroPrecio_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtUFiltroPrecio_Internalname), ",", ".") > Convert.ToDecimal( 9 )) )
+					{
+						GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "UFILTROPRECIO");
+						AnyError = 1;
+						GX_FocusControl = edtUFiltroPrecio_Internalname;
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "GX_FocusControl", GX_FocusControl);
+						wbErr = true;
+						A36UFiltroPrecio = 0;
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A36UFiltroPrecio", StringUtil.Str( (decimal)(A36UFiltroPrecio), 1, 0));
+					}
+					else
+					{
+						A36UFiltroPrecio = (short)(context.localUtil.CToN( cgiGet( edtUFiltroPrecio_Internalname), ",", "."));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A36UFiltroPrecio", StringUtil.Str( (decimal)(A36UFiltroPrecio), 1, 0));
+					}
+					// The Min, Max and Id fields accept 0 to 999999999, which is nine digits and
+					// fits an int. An input like "5.9" is truncated to 5 by the cast.
+					if ( ( context.localUtil.CToN( cgiGet( edtUFiltroPrecioMin_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtUFiltroPrecioMin_Internalname), ",", ".") > Convert.ToDecimal( 999999999 )) )
+					{
+						GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "UFILTROPRECIOMIN");
+						AnyError = 1;
+						GX_FocusControl = edtUFiltroPrecioMin_Internalname;
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "GX_FocusControl", GX_FocusControl);
+						wbErr = true;
+						A37UFiltroPrecioMin = 0;
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A37UFiltroPrecioMin", StringUtil.LTrim( StringUtil.Str( (decimal)(A37UFiltroPrecioMin), 9, 0)));
+					}
+					else
+					{
+						A37UFiltroPrecioMin = (int)(context.localUtil.CToN( cgiGet( edtUFiltroPrecioMin_Internalname), ",", "."));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A37UFiltroPrecioMin", StringUtil.LTrim( StringUtil.Str( (decimal)(A37UFiltroPrecioMin), 9, 0)));
+					}
+					if ( ( context.localUtil.CToN( cgiGet( edtUFiltroPrecioMax_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtUFiltroPrecioMax_Internalname), ",", ".") > Convert.ToDecimal( 999999999 )) )
+					{
+						GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "UFILTROPRECIOMAX");
+						AnyError = 1;
+						GX_FocusControl = edtUFiltroPrecioMax_Internalname;
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "GX_FocusControl", GX_FocusControl);
+						wbErr = true;
+						A38UFiltroPrecioMax = 0;
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A38UFiltroPrecioMax", StringUtil.LTrim( StringUtil.Str( (decimal)(A38UFiltroPrecioMax), 9, 0)));
+					}
+					else
+					{
+						A38UFiltroPrecioMax = (int)(context.localUtil.CToN( cgiGet( edtUFiltroPrecioMax_Internalname), ",", "."));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A38UFiltroPrecioMax", StringUtil.LTrim( StringUtil.Str( (decimal)(A38UFiltroPrecioMax), 9, 0)));
+					}
+					if ( ( context.localUtil.CToN( cgiGet( edtUFiltroVegetariano_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtUFiltroVegetariano_Internalname), ",", ".") > Convert.ToDecimal( 9 )) )
+					{
+						GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "UFILTROVEGETARIANO");
+						AnyError = 1;
+						GX_FocusControl = edtUFiltroVegetariano_Internalname;
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "GX_FocusControl", GX_FocusControl);
+						wbErr = true;
+						A39UFiltroVegetariano = 0;
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A39UFiltroVegetariano", StringUtil.Str( (decimal)(A39UFiltroVegetariano), 1, 0));
+					}
+					else
+					{
+						A39UFiltroVegetariano = (short)(context.localUtil.CToN( cgiGet( edtUFiltroVegetariano_Internalname), ",", "."));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A39UFiltroVegetariano", StringUtil.Str( (decimal)(A39UFiltroVegetariano), 1, 0));
+					}
+					if ( ( context.localUtil.CToN( cgiGet( edtUFiltroVegano_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtUFiltroVegano_Internalname), ",", ".") > Convert.ToDecimal( 9 )) )
+					{
+						GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "UFILTROVEGANO");
+						AnyError = 1;
+						GX_FocusControl = edtUFiltroVegano_Internalname;
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "GX_FocusControl", GX_FocusControl);
+						wbErr = true;
+						A40UFiltroVegano = 0;
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A40UFiltroVegano", StringUtil.Str( (decimal)(A40UFiltroVegano), 1, 0));
+					}
+					else
+					{
+						A40UFiltroVegano = (short)(context.localUtil.CToN( cgiGet( edtUFiltroVegano_Internalname), ",", "."));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A40UFiltroVegano", StringUtil.Str( (decimal)(A40UFiltroVegano), 1, 0));
+					}
+					if ( ( context.localUtil.CToN( cgiGet( edtUFiltroDiabetico_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtUFiltroDiabetico_Internalname), ",", ".") > Convert.ToDecimal( 9 )) )
+					{
+						GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "UFILTRODIABETICO");
+						AnyError = 1;
+						GX_FocusControl = edtUFiltroDiabetico_Internalname;
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "GX_FocusControl", GX_FocusControl);
+						wbErr = true;
+						A41UFiltroDiabetico = 0;
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A41UFiltroDiabetico", StringUtil.Str( (decimal)(A41UFiltroDiabetico), 1, 0));
+					}
+					else
+					{
+						A41UFiltroDiabetico = (short)(context.localUtil.CToN( cgiGet( edtUFiltroDiabetico_Internalname), ",", "."));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A41UFiltroDiabetico", StringUtil.Str( (decimal)(A41UFiltroDiabetico), 1, 0));
+					}
+					if ( ( context.localUtil.CToN( cgiGet( edtUFiltroCeliaco_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtUFiltroCeliaco_Internalname), ",", ".") > Convert.ToDecimal( 9 )) )
+					{
+						GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "UFILTROCELIACO");
+						AnyError = 1;
+						GX_FocusControl = edtUFiltroCeliaco_Internalname;
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "GX_FocusControl", GX_FocusControl);
+						wbErr = true;
+						A42UFiltroCeliaco = 0;
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A42UFiltroCeliaco", StringUtil.Str( (decimal)(A42UFiltroCeliaco), 1, 0));
+					}
+					else
+					{
+						A42UFiltroCeliaco = (short)(context.localUtil.CToN( cgiGet( edtUFiltroCeliaco_Internalname), ",", "."));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A42UFiltroCeliaco", StringUtil.Str( (decimal)(A42UFiltroCeliaco), 1, 0));
+					}
+					if ( ( context.localUtil.CToN( cgiGet( edtUFiltroCalorias_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtUFiltroCalorias_Internalname), ",", ".") > Convert.ToDecimal( 9 )) )
+					{
+						GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "UFILTROCALORIAS");
+						AnyError = 1;
+						GX_FocusControl = edtUFiltroCalorias_Internalname;
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "GX_FocusControl", GX_FocusControl);
+						wbErr = true;
+						A43UFiltroCalorias = 0;
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A43UFiltroCalorias", StringUtil.Str( (decimal)(A43UFiltroCalorias), 1, 0));
+					}
+					else
+					{
+						A43UFiltroCalorias = (short)(context.localUtil.CToN( cgiGet( edtUFiltroCalorias_Internalname), ",", "."));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A43UFiltroCalorias", StringUtil.Str( (decimal)(A43UFiltroCalorias), 1, 0));
+					}
+					if ( ( context.localUtil.CToN( cgiGet( edtUFiltroCaloriasMin_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtUFiltroCaloriasMin_Internalname), ",", ".") > Convert.ToDecimal( 999999999 )) )
+					{
+						GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "UFILTROCALORIASMIN");
+						AnyError = 1;
+						GX_FocusControl = edtUFiltroCaloriasMin_Internalname;
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "GX_FocusControl", GX_FocusControl);
+						wbErr = true;
+						A44UFiltroCaloriasMin = 0;
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A44UFiltroCaloriasMin", StringUtil.LTrim( StringUtil.Str( (decimal)(A44UFiltroCaloriasMin), 9, 0)));
+					}
+					else
+					{
+						A44UFiltroCaloriasMin = (int)(context.localUtil.CToN( cgiGet( edtUFiltroCaloriasMin_Internalname), ",", "."));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A44UFiltroCaloriasMin", StringUtil.LTrim( StringUtil.Str( (decimal)(A44UFiltroCaloriasMin), 9, 0)));
+					}
+					if ( ( context.localUtil.CToN( cgiGet( edtUFiltroCaloriasMax_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtUFiltroCaloriasMax_Internalname), ",", ".") > Convert.ToDecimal( 999999999 )) )
+					{
+						GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "UFILTROCALORIASMAX");
+						AnyError = 1;
+						GX_FocusControl = edtUFiltroCaloriasMax_Internalname;
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "GX_FocusControl", GX_FocusControl);
+						wbErr = true;
+						A45UFiltroCaloriasMax = 0;
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A45UFiltroCaloriasMax", StringUtil.LTrim( StringUtil.Str( (decimal)(A45UFiltroCaloriasMax), 9, 0)));
+					}
+					else
+					{
+						A45UFiltroCaloriasMax = (int)(context.localUtil.CToN( cgiGet( edtUFiltroCaloriasMax_Internalname), ",", "."));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A45UFiltroCaloriasMax", StringUtil.LTrim( StringUtil.Str( (decimal)(A45UFiltroCaloriasMax), 9, 0)));
+					}
+					if ( ( context.localUtil.CToN( cgiGet( edtUFiltroMomentoDia_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtUFiltroMomentoDia_Internalname), ",", ".") > Convert.ToDecimal( 9 )) )
+					{
+						GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "UFILTROMOMENTODIA");
+						AnyError = 1;
+						GX_FocusControl = edtUFiltroMomentoDia_Internalname;
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "GX_FocusControl", GX_FocusControl);
+						wbErr = true;
+						A46UFiltroMomentoDia = 0;
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A46UFiltroMomentoDia", StringUtil.Str( (decimal)(A46UFiltroMomentoDia), 1, 0));
+					}
+					else
+					{
+						A46UFiltroMomentoDia = (short)(context.localUtil.CToN( cgiGet( edtUFiltroMomentoDia_Internalname), ",", "."));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A46UFiltroMomentoDia", StringUtil.Str( (decimal)(A46UFiltroMomentoDia), 1, 0));
+					}
+					if ( ( context.localUtil.CToN( cgiGet( edtUFiltroMomentoDiaId_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtUFiltroMomentoDiaId_Internalname), ",", ".") > Convert.ToDecimal( 999999999 )) )
+					{
+						GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "UFILTROMOMENTODIAID");
+						AnyError = 1;
+						GX_FocusControl = edtUFiltroMomentoDiaId_Internalname;
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "GX_FocusControl", GX_FocusControl);
+						wbErr = true;
+						A47UFiltroMomentoDiaId = 0;
+						// The null flag is cleared in both branches and then set again from the
+						// value just below. An id of 0, whether typed or forced by a range error,
+						// ends up stored as null.
+						n47UFiltroMomentoDiaId = false;
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A47UFiltroMomentoDiaId", StringUtil.LTrim( StringUtil.Str( (decimal)(A47UFiltroMomentoDiaId), 9, 0)));
+					}
+					else
+					{
+						A47UFiltroMomentoDiaId = (int)(context.localUtil.CToN( cgiGet( edtUFiltroMomentoDiaId_Internalname), ",", "."));
+						n47UFiltroMomentoDiaId = false;
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A47UFiltroMomentoDiaId", StringUtil.LTrim( StringUtil.Str( (decimal)(A47UFiltroMomentoDiaId), 9, 0)));
+					}
+					// Zero means "no meal time chosen", so the foreign key is written as null
+					// rather than 0.
+					n47UFiltroMomentoDiaId = ((0==A47UFiltroMomentoDiaId) ? true : false);
+					if ( ( context.localUtil.CToN( cgiGet( edtUFiltroPuntuacion_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtUFiltroPuntuacion_Internalname), ",", ".") > Convert.ToDecimal( 9 )) )
+					{
+						GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "UFILTROPUNTUACION");
+						AnyError = 1;
+						GX_FocusControl = edtUFiltroPuntuacion_Internalname;
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "GX_FocusControl", GX_FocusControl);
+						wbErr = true;
+						A48UFiltroPuntuacion = 0;
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A48UFiltroPuntuacion", StringUtil.Str( (decimal)(A48UFiltroPuntuacion), 1, 0));
+					}
+					else
+					{
+						A48UFiltroPuntuacion = (short)(context.localUtil.CToN( cgiGet( edtUFiltroPuntuacion_Internalname), ",", "."));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A48UFiltroPuntuacion", StringUtil.Str( (decimal)(A48UFiltroPuntuacion), 1, 0));
+					}
+					if ( ( context.localUtil.CToN( cgiGet( edtUFiltroPuntuacionMin_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtUFiltroPuntuacionMin_Internalname), ",", ".") > Convert.ToDecimal( 999999999 )) )
+					{
+						GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "UFILTROPUNTUACIONMIN");
+						AnyError = 1;
+						GX_FocusControl = edtUFiltroPuntuacionMin_Internalname;
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "GX_FocusControl", GX_FocusControl);
+						wbErr = true;
+						A49UFiltroPuntuacionMin = 0;
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A49UFiltroPuntuacionMin", StringUtil.LTrim( StringUtil.Str( (decimal)(A49UFiltroPuntuacionMin), 9, 0)));
+					}
+					else
+					{
+						A49UFiltroPuntuacionMin = (int)(context.localUtil.CToN( cgiGet( edtUFiltroPuntuacionMin_Internalname), ",", "."));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A49UFiltroPuntuacionMin", StringUtil.LTrim( StringUtil.Str( (decimal)(A49UFiltroPuntuacionMin), 9, 0)));
+					}
+					if ( ( context.localUtil.CToN( cgiGet( edtUFiltroPuntuacionMax_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtUFiltroPuntuacionMax_Internalname), ",", ".") > Convert.ToDecimal( 999999999 )) )
+					{
+						GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "UFILTROPUNTUACIONMAX");
+						AnyError = 1;
+						GX_FocusControl = edtUFiltroPuntuacionMax_Internalname;
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "GX_FocusControl", GX_FocusControl);
+						wbErr = true;
+						A50UFiltroPuntuacionMax = 0;
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A50UFiltroPuntuacionMax", StringUtil.LTrim( StringUtil.Str( (decimal)(A50UFiltroPuntuacionMax), 9, 0)));
+					}
+					else
+					{
+						A50UFiltroPuntuacionMax = (int)(context.localUtil.CToN( cgiGet( edtUFiltroPuntuacionMax_Internalname), ",", "."));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A50UFiltroPuntuacionMax", StringUtil.LTrim( StringUtil.Str( (decimal)(A50UFiltroPuntuacionMax), 9, 0)));
+					}
+					if ( ( context.localUtil.CToN( cgiGet( edtUFiltroEstacion_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtUFiltroEstacion_Internalname), ",", ".") > Convert.ToDecimal( 9 )) )
+					{
+						GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "UFILTROESTACION");
+						AnyError = 1;
+						GX_FocusControl = edtUFiltroEstacion_Internalname;
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "GX_FocusControl", GX_FocusControl);
+						wbErr = true;
+						A51UFiltroEstacion = 0;
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A51UFiltroEstacion", StringUtil.Str( (decimal)(A51UFiltroEstacion), 1, 0));
+					}
+					else
+					{
+						A51UFiltroEstacion = (short)(context.localUtil.CToN( cgiGet( edtUFiltroEstacion_Internalname), ",", "."));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A51UFiltroEstacion", StringUtil.Str( (decimal)(A51UFiltroEstacion), 1, 0));
+					}
+					if ( ( context.localUtil.CToN( cgiGet( edtUFiltroEstacionId_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtUFiltroEstacionId_Internalname), ",", ".") > Convert.ToDecimal( 999999999 )) )
+					{
+						GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "UFILTROESTACIONID");
+						AnyError = 1;
+						GX_FocusControl = edtUFiltroEstacionId_Internalname;
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "GX_FocusControl", GX_FocusControl);
+						wbErr = true;
+						A52UFiltroEstacionId = 0;
+						n52UFiltroEstacionId = false;
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A52UFiltroEstacionId", StringUtil.LTrim( StringUtil.Str( (decimal)(A52UFiltroEstacionId), 9, 0)));
+					}
+					else
+					{
+						A52UFiltroEstacionId = (int)(context.localUtil.CToN( cgiGet( edtUFiltroEstacionId_Internalname), ",", "."));
+						n52UFiltroEstacionId = false;
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A52UFiltroEstacionId", StringUtil.LTrim( StringUtil.Str( (decimal)(A52UFiltroEstacionId), 9, 0)));
+					}
+					// Zero means "no season chosen", so the season id is stored as null.
+					n52UFiltroEstacionId = ((0==A52UFiltroEstacionId) ? true : false);
+					if ( ( context.localUtil.CToN( cgiGet( edtUFiltroDificultad_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtUFiltroDificultad_Internalname), ",", ".") > Convert.ToDecimal( 9 )) )
+					{
+						GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "UFILTRODIFICULTAD");
+						AnyError = 1;
+						GX_FocusControl = edtUFiltroDificultad_Internalname;
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "GX_FocusControl", GX_FocusControl);
+						wbErr = true;
+						A53UFiltroDificultad = 0;
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A53UFiltroDificultad", StringUtil.Str( (decimal)(A53UFiltroDificultad), 1, 0));
+					}
+					else
+					{
+						A53UFiltroDificultad = (short)(context.localUtil.CToN( cgiGet( edtUFiltroDificultad_Internalname), ",", "."));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A53UFiltroDificultad", StringUtil.Str( (decimal)(A53UFiltroDificultad), 1, 0));
+					}
+					if ( ( context.localUtil.CToN( cgiGet( edtUFiltroDificultadMin_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtUFiltroDificultadMin_Internalname), ",", ".") > Convert.ToDecimal( 999999999 )) )
+					{
+						GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "UFILTRODIFICULTADMIN");
+						AnyError = 1;
+						GX_FocusControl = edtUFiltroDificultadMin_Internalname;
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "GX_FocusControl", GX_FocusControl);
+						wbErr = true;
+						A54UFiltroDificultadMin = 0;
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A54UFiltroDificultadMin", StringUtil.LTrim( StringUtil.Str( (decimal)(A54UFiltroDificultadMin), 9, 0)));
+					}
+					else
+					{
+						A54UFiltroDificultadMin = (int)(context.localUtil.CToN( cgiGet( edtUFiltroDificultadMin_Internalname), ",", "."));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A54UFiltroDificultadMin", StringUtil.LTrim( StringUtil.Str( (decimal)(A54UFiltroDificultadMin), 9, 0)));
+					}
+					if ( ( context.localUtil.CToN( cgiGet( edtUFiltroDificultadMax_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtUFiltroDificultadMax_Internalname), ",", ".") > Convert.ToDecimal( 999999999 )) )
+					{
+						GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "UFILTRODIFICULTADMAX");
+						AnyError = 1;
+						GX_FocusControl = edtUFiltroDificultadMax_Internalname;
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "GX_FocusControl", GX_FocusControl);
+						wbErr = true;
+						A55UFiltroDificultadMax = 0;
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A55UFiltroDificultadMax", StringUtil.LTrim( StringUtil.Str( (decimal)(A55UFiltroDificultadMax), 9, 0)));
+					}
+					else
+					{
+						A55UFiltroDificultadMax = (int)(context.localUtil.CToN( cgiGet( edtUFiltroDificultadMax_Internalname), ",", "."));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A55UFiltroDificultadMax", StringUtil.LTrim( StringUtil.Str( (decimal)(A55UFiltroDificultadMax), 9, 0)));
+					}
+					if ( ( context.localUtil.CToN( cgiGet( edtUFiltroCantPlatos_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtUFiltroCantPlatos_Internalname), ",", ".") > Convert.ToDecimal( 9 )) )
+					{
+						GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "UFILTROCANTPLATOS");
+						AnyError = 1;
+						GX_FocusControl = edtUFiltroCantPlatos_Internalname;
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "GX_FocusControl", GX_FocusControl);
+						wbErr = true;
+						A56UFiltroCantPlatos = 0;
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A56UFiltroCantPlatos", StringUtil.Str( (decimal)(A56UFiltroCantPlatos), 1, 0));
+					}
+					else
+					{
+						A56UFiltroCantPlatos = (short)(context.localUtil.CToN( cgiGet( edtUFiltroCantPlatos_Internalname), ",", "."));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A56UFiltroCantPlatos", StringUtil.Str( (decimal)(A56UFiltroCantPlatos), 1, 0));
+					}
+					if ( ( context.localUtil.CToN( cgiGet( edtUFiltroCantPlatosMin_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtUFiltroCantPlatosMin_Internalname), ",", ".") > Convert.ToDecimal( 999999999 )) )
+					{
+						GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "UFILTROCANTPLATOSMIN");
+						AnyError = 1;
+						GX_FocusControl = edtUFiltroCantPlatosMin_Internalname;
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "GX_FocusControl", GX_FocusControl);
+						wbErr = true;
+						A57UFiltroCantPlatosMin = 0;
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A57UFiltroCantPlatosMin", StringUtil.LTrim( StringUtil.Str( (decimal)(A57UFiltroCantPlatosMin), 9, 0)));
+					}
+					else
+					{
+						A57UFiltroCantPlatosMin = (int)(context.localUtil.CToN( cgiGet( edtUFiltroCantPlatosMin_Internalname), ",", "."));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A57UFiltroCantPlatosMin", StringUtil.LTrim( StringUtil.Str( (decimal)(A57UFiltroCantPlatosMin), 9, 0)));
+					}
+					if ( ( context.localUtil.CToN( cgiGet( edtUFiltroCantPlatosMax_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtUFiltroCantPlatosMax_Internalname), ",", ".") > Convert.ToDecimal( 999999999 )) )
+					{
+						GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "UFILTROCANTPLATOSMAX");
+						AnyError = 1;
+						GX_FocusControl = edtUFiltroCantPlatosMax_Internalname;
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "GX_FocusControl", GX_FocusControl);
+						wbErr = true;
+						A58UFiltroCantPlatosMax = 0;
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A58UFiltroCantPlatosMax", StringUtil.LTrim( StringUtil.Str( (decimal)(A58UFiltroCantPlatosMax), 9, 0)));
+					}
+					else
+					{
+						A58UFiltroCantPlatosMax = (int)(context.localUtil.CToN( cgiGet( edtUFiltroCantPlatosMax_Internalname), ",", "."));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A58UFiltroCantPlatosMax", StringUtil.LTrim( StringUtil.Str( (decimal)(A58UFiltroCantPlatosMax), 9, 0)));
+					}
+					if ( ( context.localUtil.CToN( cgiGet( edtUFiltroTiempoPreparacion_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtUFiltroTiempoPreparacion_Internalname), ",", ".") > Convert.ToDecimal( 9 )) )
+					{
+						GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "UFILTROTIEMPOPREPARACION");
+						AnyError = 1;
+						GX_FocusControl = edtUFiltroTiempoPreparacion_Internalname;
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "GX_FocusControl", GX_FocusControl);
+						wbErr = true;
+						A59UFiltroTiempoPreparacion = 0;
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A59UFiltroTiempoPreparacion", StringUtil.Str( (decimal)(A59UFiltroTiempoPreparacion), 1, 0));
+					}
+					else
+					{
+						A59UFiltroTiempoPreparacion = (short)(context.localUtil.CToN( cgiGet( edtUFiltroTiempoPreparacion_Internalname), ",", "."));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A59UFiltroTiempoPreparacion", StringUtil.Str( (decimal)(A59UFiltroTiempoPreparacion), 1, 0));
+					}
+					if ( ( context.localUtil.CToN( cgiGet( edtUFiltroTiempoPreparacionMin_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtUFiltroTiempoPreparacionMin_Internalname), ",", ".") > Convert.ToDecimal( 999999999 )) )
+					{
+						GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "UFILTROTIEMPOPREPARACIONMIN");
+						AnyError = 1;
+						GX_FocusControl = edtUFiltroTiempoPreparacionMin_Internalname;
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "GX_FocusControl", GX_FocusControl);
+						wbErr = true;
+						A60UFiltroTiempoPreparacionMin = 0;
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A60UFiltroTiempoPreparacionMin", StringUtil.LTrim( StringUtil.Str( (decimal)(A60UFiltroTiempoPreparacionMin), 9, 0)));
+					}
+					else
+					{
+						A60UFiltroTiempoPreparacionMin = (int)(context.localUtil.CToN( cgiGet( edtUFiltroTiempoPreparacionMin_Internalname), ",", "."));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A60UFiltroTiempoPreparacionMin", StringUtil.LTrim( StringUtil.Str( (decimal)(A60UFiltroTiempoPreparacionMin), 9, 0)));
+					}
+					if ( ( context.localUtil.CToN( cgiGet( edtUFiltroTiempoPreparacionMax_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtUFiltroTiempoPreparacionMax_Internalname), ",", ".") > Convert.ToDecimal( 999999999 )) )
+					{
+						GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "UFILTROTIEMPOPREPARACIONMAX");
+						AnyError = 1;
+						GX_FocusControl = edtUFiltroTiempoPreparacionMax_Internalname;
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "GX_FocusControl", GX_FocusControl);
+						wbErr = true;
+						A61UFiltroTiempoPreparacionMax = 0;
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A61UFiltroTiempoPreparacionMax", StringUtil.LTrim( StringUtil.Str( (decimal)(A61UFiltroTiempoPreparacionMax), 9, 0)));
+					}
+					else
+					{
+						A61UFiltroTiempoPreparacionMax = (int)(context.localUtil.CToN( cgiGet( edtUFiltroTiempoPreparacionMax_Internalname), ",", "."));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A61UFiltroTiempoPreparacionMax", StringUtil.LTrim( StringUtil.Str( (decimal)(A61UFiltroTiempoPreparacionMax), 9, 0)));
+					}
+					/* Read saved values. */
+					Z4Perfiles_Email = cgiGet( "Z4Perfiles_Email");
+					// The Z values are the record as it was when the page was sent. They are read
+					// without range checks, and a blank or non-numeric value becomes whatever CToN
+					// yields, cast to short or int. Comparing them with the A values lets the
+					// update find what the user changed.
+					Z35UFiltroAutomatico = (short)(context.localUtil.CToN( cgiGet( "Z35UFiltroAutomatico"), ",", "."));
+					Z36UFiltroPrecio = (short)(context.localUtil.CToN( cgiGet( "Z36UFiltroPrecio"), ",", "."));
+					Z37UFiltroPrecioMin = (int)(context.localUtil.CToN( cgiGet( "Z37UFiltroPrecioMin"), ",", "."));
+					Z38UFiltroPrecioMax = (int)(context.localUtil.CToN( cgiGet( "Z38UFiltroPrecioMax"), ",", "."));
+					Z39UFiltroVegetariano = (short)(context.localUtil.CToN( cgiGet( "Z39UFiltroVegetariano"), ",", "."));
+					Z40UFiltroVegano = (short)(context.localUtil.CToN( cgiGet( "Z40UFiltroVegano"), ",", "."));
+					Z41UFiltroDiabetico = (short)(context.localUtil.CToN( cgiGet( "Z41UFiltroDiabetico"), ",", "."));
+					Z42UFiltroCeliaco = (short)(context.localUtil.CToN( cgiGet( "Z42UFiltroCeliaco"), ",", "."));
+					Z43UFiltroCalorias = (short)(context.localUtil.CToN( cgiGet( "Z43UFiltroCalorias"), ",", "."));
+					Z44UFiltroCaloriasMin = (int)(context.localUtil.CToN( cgiGet( "Z44UFiltroCaloriasMin"), ",", "."));
+					Z45UFiltroCaloriasMax = (int)(context.localUtil.CToN( cgiGet( "Z45UFiltroCaloriasMax"), ",", "."));
+					Z46UFiltroMomentoDia = (short)(context.localUtil.CToN( cgiGet( "Z46UFiltroMomentoDia"), ",", "."));
+					Z47UFiltroMomentoDiaId = (int)(context.localUtil.CToN( cgiGet( "Z47UFiltroMomentoDiaId"), ",", "."));
+					// This repeats the null rule from the field read: an id of 0 means null. It is
+					// recomputed from the A value, not from Z47, so the null flag always follows
+					// the posted value.
+					n47UFiltroMomentoDiaId = ((0==A47UFiltroMomentoDiaId) ? true : false);
+					Z48UFiltroPuntuacion = (short)(context.localUtil.CToN( cgiGet( "Z48UFiltroPuntuacion"), ",", "."));
+					Z49UFiltroPuntuacionMin = (int)(context.localUtil.CToN( cgiGet( "Z49UFiltroPuntuacionMin"), ",", "."));
+					Z50UFiltroPuntuacionMax = (int)(context.localUtil.CToN( cgiGet( "Z50UFiltroPuntuacionMax"), ",", "."));
+					Z51UFiltroEstacion = (short)(context.localUtil.CToN( cgiGet( "Z51UFiltroEstacion"), ",", "."));
+					Z52UFiltroEstacionId = (int)(context.localUtil.CToN( cgiGet( "Z52UFiltroEstacionId"), ",", "."));
+					// This is the same rule for the season id: the flag tracks A52, and 0 is
+					// stored as null.
+					n52UFiltroEstacionId = ((0==A52UFiltroEstacionId) ? true : false);
+					Z53UFiltroDificultad = (short)(context.localUtil.CToN( cgiGet( "Z53UFiltroDificultad"), ",", "."));
+					Z54UFiltroDificultadMin = (int)(context.localUtil.CToN( cgiGet( "Z54UFiltroDificultadMin"), ",", "."));
+					Z55UFiltroDificultadMax = (int)(context.localUtil.CToN( cgiGet( "Z55UFiltroDificultadMax"), ",", "."));
+					Z56UFiltroCantPlatos = (short)(context.localUtil.CToN( cgiGet( "Z56UFiltroCantPlatos"), ",", "."));
+					Z57UFiltroCantPlatosMin = (int)(context.localUtil.CToN( cgiGet( "Z57UFiltroCantPlatosMin"), ",", "."));
+					Z58UFiltroCantPlatosMax = (int)(context.localUtil.CToN( cgiGet( "Z58UFiltroCantPlatosMax"), ",", "."));
+					Z59UFiltroTiempoPreparacion = (short)(context.localUtil.CToN( cgiGet( "Z59UFiltroTiempoPreparacion"), ",", "."));
+					Z60UFiltroTiempoPreparacionMin = (int)(context.localUtil.CToN( cgiGet( "Z60UFiltroTiempoPreparacionMin"), ",", "."));
+					Z61UFiltroTiempoPreparacionMax = (int)(context.localUtil.CToN( cgiGet( "Z61UFiltroTiempoPreparacionMax"), ",", "."));
+					IsConfirmed = (short)(context.localUtil.CToN( cgiGet( "IsConfirmed"), ",", "."));
+					IsModified = (short)(context.localUtil.CToN( cgiGet( "IsModified"), ",", "."));
+					Gx_mode = cgiGet( "Mode");
+					AV7Perfiles_Email = cgiGet( "vPERFILES_EMAIL");
+					AV11Pgmname = cgiGet( "vPGMNAME");
+					// Mode is read twice, and vMODE wins over Mode because it is assigned last.
+					// The hash check above is computed on this final value.
+					Gx_mode = cgiGet( "vMODE");
+					edtPerfiles_Foto_Filename = cgiGet( "PERFILES_FOTO_Filename");
+					edtPerfiles_Foto_Filetype = cgiGet( "PERFILES_FOTO_Filetype");
+					// A non-empty photo field means a new file came with this post, so its real
+					// name and type are taken from the upload. They replace the hidden values read
+					// just above.
+					if ( ! String.IsNullOrEmpty(StringUtil.RTrim( A31Perfiles_Foto)) )
+					{
+						edtPerfiles_Foto_Filename = CGIGetFileName(edtPerfiles_Foto_Internalname);
+						edtPerfiles_Foto_Filetype = CGIGetFileType(edtPerfiles_Foto_Internalname);
+					}
+					// An empty photo field means no new upload. The current image is then kept
+					// through the hidden gxBlob field, and it is marked null only if that field is
+					// empty too.
+					if ( String.IsNullOrEmpty(StringUtil.RTrim( A31Perfiles_Foto)) )
+					{
+						GXCCtlgxBlob = "PERFILES_FOTO_gxBlob";
+						A31Perfiles_Foto = cgiGet( GXCCtlgxBlob);
+						n31Perfiles_Foto = false;
+						n31Perfiles_Foto = (String.IsNullOrEmpty(StringUtil.RTrim( A31Perfiles_Foto)) ? true : false);
+					}
+					// The hash check needs the key from the session cookie, decrypted with the
+					// server key. If the cookie is missing or altered, the key differs and the
+					// hash below fails, so the post is refused.
+					GXKey = Decrypt64( context.GetCookie( "GX_SESSION_ID"), Crypto.GetServerKey( ));
+					forbiddenHiddens = "hshPerfiles";
+					// Only the mode, formatted in upper case, is covered by the hash. A client
+					// that switches the posted mode, for example from DSP to DLT, produces a
+					// mismatch. The other posted fields are not part of this hash.
+					forbiddenHiddens = forbiddenHiddens + StringUtil.RTrim( context.localUtil.Format( Gx_mode, "@!"));
+					hsh = cgiGet( "hsh");
+					// The hash is checked only when the key is unchanged or when inserting. A post
+					// whose e-mail differs from its saved Z value in any mode other than INS skips
+					// this check.
+					if ( ( ( StringUtil.StrCmp(A4Perfiles_Email, Z4Perfiles_Email) == 0 ) || ( StringUtil.StrCmp(Gx_mode, "INS") == 0 ) ) && ! GXUtil.CheckEncryptedHash( forbiddenHiddens, hsh, GXKey) )
+					{
+						// The log line records the posted mode so a rejected request can be
+						// traced. It is written before the 403 response, and the method returns
+						// before any field reaches standaloneNotModal.
+						GXUtil.WriteLog("perfiles:[SecurityCheckFailed value for]"+"Gx_mode:"+StringUtil.RTrim( context.localUtil.Format( Gx_mode, "@!")));
+						GxWebError = 1 ;
+						context.HttpContext.Response.StatusDescription = 403.ToString();
+						context.HttpContext.Response.StatusCode = 403;
+						context.WriteHtmlText( "<title>403 Forbidden</title>") ;
+						context.WriteHtmlText( "<h1>403 Forbidden</h1>") ;
+						context.WriteHtmlText( "<p /><hr />") ;
+						GXUtil.WriteLog("send_http_error_code " + 403.ToString());
+						AnyError = 1;
+						// Returning here leaves AnyError at 1 and GxWebError at 1, so no later
+						// step should treat this request as valid.
+						return  ;
+					}
+					standaloneNotModal( ) ;
+				}
+				else
+				{
+					standaloneNotModal( ) ;
+					if ( StringUtil.StrCmp(gxfirstwebparm, "viewer") == 0 )
+					{
+						Gx_mode = "DSP";
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "Gx_mode", Gx_mode);
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "gxhash_vMODE", GetSecureSignedToken( "", StringUtil.RTrim( context.localUtil.Format( Gx_mode, "@!")), context));
+						// In viewer mode the key comes from the next URL parameter, and the page
+						// is forced to display mode both before and after the record is read. This
+						// keeps getEqualNoModal from leaving the page editable.
+						A4Perfiles_Email = GetNextPar( );
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A4Perfiles_Email", A4Perfiles_Email);
+						getEqualNoModal( ) ;
+						Gx_mode = "DSP";
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "Gx_mode", Gx_mode);
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "gxhash_vMODE", GetSecureSignedToken( "", StringUtil.RTrim( context.localUtil.Format( Gx_mode, "@!")), context));
+						// The standard buttons are disabled so a display page cannot submit
+						// changes.
+						disable_std_buttons( ) ;
+						standaloneModal( ) ;
+					}
+					else
+					{
+						// In display mode the mode is briefly set to UPD and its signed token is
+						// sent, then DSP is restored and signed again. The client ends with the
+						// DSP token, which is what the hash check compares on the next post.
+						if ( StringUtil.StrCmp(Gx_mode, "DSP") == 0 )
+						{
+							sMode9 = Gx_mode;
+							Gx_mode = "UPD";
+							context.httpAjaxContext.ajax_rsp_assign_attri("", false, "Gx_mode", Gx_mode);
+							context.httpAjaxContext.ajax_rsp_assign_attri("", false, "gxhash_vMODE", GetSecureSignedToken( "", StringUtil.RTrim( context.localUtil.Format( Gx_mode, "@!")), context));
+							Gx_mode = sMode9;
+							context.httpAjaxContext.ajax_rsp_assign_attri("", false, "Gx_mode", Gx_mode);
+							context.httpAjaxContext.ajax_rsp_assign_attri("", false, "gxhash_vMODE", GetSecureSignedToken( "", StringUtil.RTrim( context.localUtil.Format( Gx_mode, "@!")), context));
+						}
+						standaloneModal( ) ;
+						// Insert starts from an empty record. Every other mode needs the existing
+						// record, so it is fetched by its primary key.
+						if ( StringUtil.StrCmp(Gx_mode, "INS") != 0 )
+						{
+							getByPrimaryKey( ) ;
+							if ( RcdFound9 == 1 )
+							{
+								// For delete, the loaded record is confirmed right away, so one
+								// press of the confirm button removes it.
+								if ( StringUtil.StrCmp(Gx_mode, "DLT") == 0 )
+								{
+									/* Confirm record */
+									CONFIRM_090( ) ;
+									if ( AnyError == 0 )
+									{
+										// When the delete confirmation passes, focus goes to the
+										// confirm button.
+										GX_FocusControl = bttBtn_enter_Internalname;
+										context.httpAjaxContext.ajax_rsp_assign_attri("", false, "GX_FocusControl", GX_FocusControl);
+									}
+								}
+							}
+							else
+							{
+								// A key that matches no record cannot be updated, deleted or shown
+								// here. The error is attached to the e-mail field, since the
+								// e-mail is the key.
+								GX_msglist.addItem(context.GetMessage( "GXM_noinsert", ""), 1, "PERFILES_EMAIL");
+								AnyError = 1;
+								GX_FocusControl = edtPerfiles_Email_Internalname;
+								context.httpAjaxContext.ajax_rsp_assign_attri("", false, "GX_FocusControl", GX_FocusControl);
+							}
+						}
+					}
+				}
+			}
+		}
+	}
+}
