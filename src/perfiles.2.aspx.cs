@@ -385,5 +385,84 @@ namespace GeneXus.Programs {
             context.httpAjaxContext.ajax_rsp_assign_attri("", false, "GX_FocusControl", GX_FocusControl);
          }
       }
+
+      /// <summary>
+      /// The toolbar's buttons show the first, previous, next or last profile in e-mail order, in
+      /// UPD mode. When there is none in that direction, the shown profile stays and a message says
+      /// so.
+      /// </summary>
+      protected void btn_first( )
+      {
+         ScanStart099( ) ;
+         if ( RcdFound9 == 0 )
+         {
+            GX_msglist.addItem(context.GetMessage( "GXM_norecord", ""), 0, "");
+         }
+         else
+         {
+            Gx_mode = "UPD";
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "Gx_mode", Gx_mode);
+            getByPrimaryKey( ) ;
+            standaloneModal( ) ;
+         }
+         ScanEnd099( ) ;
+      }
+
+      protected void btn_previous( )
+      {
+         move_previous( ) ;
+         if ( RcdFound9 == 0 )
+         {
+            GX_msglist.addItem(context.GetMessage( "GXM_norecord", ""), 0, "");
+         }
+         else
+         {
+            Gx_mode = "UPD";
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "Gx_mode", Gx_mode);
+            getByPrimaryKey( ) ;
+            standaloneModal( ) ;
+         }
+      }
+
+      protected void btn_next( )
+      {
+         move_next( ) ;
+         if ( RcdFound9 == 0 )
+         {
+            GX_msglist.addItem(context.GetMessage( "GXM_norecord", ""), 0, "");
+         }
+         else
+         {
+            Gx_mode = "UPD";
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "Gx_mode", Gx_mode);
+            getByPrimaryKey( ) ;
+            standaloneModal( ) ;
+         }
+      }
+
+      /// <summary>
+      /// Reads the keys to the end: each read that finds one moves the e-mail to it, so after the
+      /// last read the e-mail is the last one.
+      /// </summary>
+      protected void btn_last( )
+      {
+         ScanStart099( ) ;
+         if ( RcdFound9 == 0 )
+         {
+            GX_msglist.addItem(context.GetMessage( "GXM_norecord", ""), 0, "");
+         }
+         else
+         {
+            while ( RcdFound9 != 0 )
+            {
+               ScanNext099( ) ;
+            }
+            Gx_mode = "UPD";
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "Gx_mode", Gx_mode);
+            getByPrimaryKey( ) ;
+            standaloneModal( ) ;
+         }
+         ScanEnd099( ) ;
+      }
    }
 }

@@ -662,5 +662,209 @@ namespace GeneXus.Programs {
 				}
 			}
 		}
+		public perfiles( )
+		{
+			context = new GxContext(  );
+			dsDataStore1 = context.GetDataStore("DataStore1");
+			IsMain = true;
+			context.SetDefaultTheme("Carmine");
+		}
+
+		/// <summary>
+		/// The request entry. The first URL parameter is the mode (INS, UPD, DLT, DSP or viewer) or one
+		/// of the two Ajax calls, and the next one is the profile's e-mail.
+		/// </summary>
+		protected override void webExecute( )
+		{
+			initialize( ) ;
+			initialize_properties( ) ;
+			GXKey = Decrypt64( context.GetCookie( "GX_SESSION_ID"), Crypto.GetServerKey( ));
+			gxfirstwebparm = GetFirstPar( );
+			gxfirstwebparm_bkp = gxfirstwebparm;
+			if ( StringUtil.StrCmp(gxfirstwebparm, "gxajaxExecAct_Valid_Perfiles_email") == 0 )
+			{
+				Valid_Perfiles_email( GetNextPar( )) ;
+			}
+			else if ( StringUtil.StrCmp(gxfirstwebparm, "gxajaxExecAct_gxLoad_5") == 0 )
+			{
+				A4Perfiles_Email = GetNextPar( );
+				gxLoad_5( A4Perfiles_Email) ;
+			}
+			else
+			{
+				// The viewer mode reads its e-mail in standaloneStartupServer.
+				if ( StringUtil.StrCmp(gxfirstwebparm, "viewer") != 0 )
+				{
+					Gx_mode = gxfirstwebparm;
+					context.httpAjaxContext.ajax_rsp_assign_attri("", false, "Gx_mode", Gx_mode);
+					AV7Perfiles_Email = GetNextPar( );
+					context.httpAjaxContext.ajax_rsp_assign_attri("", false, "AV7Perfiles_Email", AV7Perfiles_Email);
+				}
+				UserMain( ) ;
+				if ( context.nUserReturn == 1 )
+				{
+					context.ReturnToCaller( ) ;
+				}
+				if ( ( GxWebError == 0 ) && ! context.WillRedirect( ) )
+				{
+					GxWebStd.set_html_headers( context, 0, "", "");
+					render( ) ;
+				}
+			}
+			cleanup( ) ;
+		}
+
+		protected void UserMain( )
+		{
+			standaloneStartupServer( ) ;
+			if ( GxWebError == 0 )
+			{
+				disable_std_buttons( ) ;
+				Process( ) ;
+			}
+		}
+
+		/// <summary>
+		/// Runs the event of the button that was pressed, which the post names in _EventName.
+		/// </summary>
+		protected void Process( )
+		{
+			if ( StringUtil.StrCmp(context.GetRequestMethod( ), "POST") == 0 )
+			{
+				sEvt = cgiGet( "_EventName");
+				if ( StringUtil.StrCmp(sEvt, "EENTER.") == 0 )
+				{
+					btn_enter( ) ;
+				}
+				else if ( StringUtil.StrCmp(sEvt, "EDELETE.") == 0 )
+				{
+					btn_delete( ) ;
+				}
+				else if ( StringUtil.StrCmp(sEvt, "EFIRST.") == 0 )
+				{
+					btn_first( ) ;
+				}
+				else if ( StringUtil.StrCmp(sEvt, "EPREVIOUS.") == 0 )
+				{
+					btn_previous( ) ;
+				}
+				else if ( StringUtil.StrCmp(sEvt, "ENEXT.") == 0 )
+				{
+					btn_next( ) ;
+				}
+				else if ( StringUtil.StrCmp(sEvt, "ELAST.") == 0 )
+				{
+					btn_last( ) ;
+				}
+			}
+		}
+
+		/// <summary>
+		/// Draws the page: the messages, the toolbar, every field with its state, the buttons and the
+		/// hidden fields that standaloneStartupServer reads back from the next post.
+		/// </summary>
+		protected void render( )
+		{
+			context.WriteHtmlText( "<!DOCTYPE html><html><head><meta charset=\"utf-8\"/><title>"+Form.Caption+"</title>") ;
+			define_styles( ) ;
+			include_jscripts( ) ;
+			context.WriteHtmlText( "</head><body><form id=\""+Form.Internalname+"\" method=\"post\" enctype=\"multipart/form-data\" action=\"perfiles.aspx"+System.Web.HttpUtility.HtmlAttributeEncode( context.HttpContext.Request.Url.Query)+"\">") ;
+			context.WriteHtmlText( "<div id=\""+divMaintable_Internalname+"\"><div id=\""+divTitlecontainer_Internalname+"\"><h1 id=\""+lblTitle_Internalname+"\">"+Form.Caption+"</h1></div>") ;
+			GxWebStd.gx_msg_list( context) ;
+			context.WriteHtmlText( "<div id=\""+divToolbarcell_Internalname+"\">") ;
+			GxWebStd.gx_button_ctrl( context, bttBtn_first_Internalname, "|<", "EFIRST.", bttBtn_first_Visible, 1) ;
+			GxWebStd.gx_button_ctrl( context, bttBtn_previous_Internalname, "<", "EPREVIOUS.", bttBtn_previous_Visible, 1) ;
+			GxWebStd.gx_button_ctrl( context, bttBtn_next_Internalname, ">", "ENEXT.", bttBtn_next_Visible, 1) ;
+			GxWebStd.gx_button_ctrl( context, bttBtn_last_Internalname, ">|", "ELAST.", bttBtn_last_Visible, 1) ;
+			GxWebStd.gx_button_ctrl( context, bttBtn_select_Internalname, "Seleccionar", "ESELECT.", bttBtn_select_Visible, 1) ;
+			context.WriteHtmlText( "</div><div id=\""+divFormcontainer_Internalname+"\">") ;
+			GxWebStd.gx_single_line_edit( context, edtPerfiles_Email_Internalname, "Email", A4Perfiles_Email, edtPerfiles_Email_Enabled) ;
+			GxWebStd.gx_bitmap( context, imgprompt_4_Internalname, imgprompt_4_Link, imgprompt_4_Visible) ;
+			GxWebStd.gx_blob_field( context, edtPerfiles_Foto_Internalname, "Foto", context.PathToRelativeUrl( A31Perfiles_Foto), edtPerfiles_Foto_Enabled) ;
+			GxWebStd.gx_single_line_edit( context, edtUNombreUsuario_Internalname, "Nombre de usuario", A32UNombreUsuario, edtUNombreUsuario_Enabled) ;
+			GxWebStd.gx_single_line_edit( context, edtPerfiles_Nombre_Internalname, "Nombre", A33Perfiles_Nombre, edtPerfiles_Nombre_Enabled) ;
+			GxWebStd.gx_single_line_edit( context, edtUApellido_Internalname, "Apellido", A34UApellido, edtUApellido_Enabled) ;
+			GxWebStd.gx_single_line_edit( context, edtUFiltroAutomatico_Internalname, "Filtro automático", StringUtil.Str( (decimal)(A35UFiltroAutomatico), 1, 0), edtUFiltroAutomatico_Enabled) ;
+			GxWebStd.gx_single_line_edit( context, edtUFiltroPrecio_Internalname, "Filtro de precio", StringUtil.Str( (decimal)(A36UFiltroPrecio), 1, 0), edtUFiltroPrecio_Enabled) ;
+			GxWebStd.gx_single_line_edit( context, edtUFiltroPrecioMin_Internalname, "Precio mínimo", StringUtil.LTrim( StringUtil.Str( (decimal)(A37UFiltroPrecioMin), 9, 0)), edtUFiltroPrecioMin_Enabled) ;
+			GxWebStd.gx_single_line_edit( context, edtUFiltroPrecioMax_Internalname, "Precio máximo", StringUtil.LTrim( StringUtil.Str( (decimal)(A38UFiltroPrecioMax), 9, 0)), edtUFiltroPrecioMax_Enabled) ;
+			GxWebStd.gx_single_line_edit( context, edtUFiltroVegetariano_Internalname, "Vegetariano", StringUtil.Str( (decimal)(A39UFiltroVegetariano), 1, 0), edtUFiltroVegetariano_Enabled) ;
+			GxWebStd.gx_single_line_edit( context, edtUFiltroVegano_Internalname, "Vegano", StringUtil.Str( (decimal)(A40UFiltroVegano), 1, 0), edtUFiltroVegano_Enabled) ;
+			GxWebStd.gx_single_line_edit( context, edtUFiltroDiabetico_Internalname, "Diabético", StringUtil.Str( (decimal)(A41UFiltroDiabetico), 1, 0), edtUFiltroDiabetico_Enabled) ;
+			GxWebStd.gx_single_line_edit( context, edtUFiltroCeliaco_Internalname, "Celíaco", StringUtil.Str( (decimal)(A42UFiltroCeliaco), 1, 0), edtUFiltroCeliaco_Enabled) ;
+			GxWebStd.gx_single_line_edit( context, edtUFiltroCalorias_Internalname, "Filtro de calorías", StringUtil.Str( (decimal)(A43UFiltroCalorias), 1, 0), edtUFiltroCalorias_Enabled) ;
+			GxWebStd.gx_single_line_edit( context, edtUFiltroCaloriasMin_Internalname, "Calorías mínimas", StringUtil.LTrim( StringUtil.Str( (decimal)(A44UFiltroCaloriasMin), 9, 0)), edtUFiltroCaloriasMin_Enabled) ;
+			GxWebStd.gx_single_line_edit( context, edtUFiltroCaloriasMax_Internalname, "Calorías máximas", StringUtil.LTrim( StringUtil.Str( (decimal)(A45UFiltroCaloriasMax), 9, 0)), edtUFiltroCaloriasMax_Enabled) ;
+			GxWebStd.gx_single_line_edit( context, edtUFiltroMomentoDia_Internalname, "Filtro de momento del día", StringUtil.Str( (decimal)(A46UFiltroMomentoDia), 1, 0), edtUFiltroMomentoDia_Enabled) ;
+			GxWebStd.gx_single_line_edit( context, edtUFiltroMomentoDiaId_Internalname, "Momento del día", StringUtil.LTrim( StringUtil.Str( (decimal)(A47UFiltroMomentoDiaId), 9, 0)), edtUFiltroMomentoDiaId_Enabled) ;
+			GxWebStd.gx_single_line_edit( context, edtUFiltroPuntuacion_Internalname, "Filtro de puntuación", StringUtil.Str( (decimal)(A48UFiltroPuntuacion), 1, 0), edtUFiltroPuntuacion_Enabled) ;
+			GxWebStd.gx_single_line_edit( context, edtUFiltroPuntuacionMin_Internalname, "Puntuación mínima", StringUtil.LTrim( StringUtil.Str( (decimal)(A49UFiltroPuntuacionMin), 9, 0)), edtUFiltroPuntuacionMin_Enabled) ;
+			GxWebStd.gx_single_line_edit( context, edtUFiltroPuntuacionMax_Internalname, "Puntuación máxima", StringUtil.LTrim( StringUtil.Str( (decimal)(A50UFiltroPuntuacionMax), 9, 0)), edtUFiltroPuntuacionMax_Enabled) ;
+			GxWebStd.gx_single_line_edit( context, edtUFiltroEstacion_Internalname, "Filtro de estación", StringUtil.Str( (decimal)(A51UFiltroEstacion), 1, 0), edtUFiltroEstacion_Enabled) ;
+			GxWebStd.gx_single_line_edit( context, edtUFiltroEstacionId_Internalname, "Estación", StringUtil.LTrim( StringUtil.Str( (decimal)(A52UFiltroEstacionId), 9, 0)), edtUFiltroEstacionId_Enabled) ;
+			GxWebStd.gx_single_line_edit( context, edtUFiltroDificultad_Internalname, "Filtro de dificultad", StringUtil.Str( (decimal)(A53UFiltroDificultad), 1, 0), edtUFiltroDificultad_Enabled) ;
+			GxWebStd.gx_single_line_edit( context, edtUFiltroDificultadMin_Internalname, "Dificultad mínima", StringUtil.LTrim( StringUtil.Str( (decimal)(A54UFiltroDificultadMin), 9, 0)), edtUFiltroDificultadMin_Enabled) ;
+			GxWebStd.gx_single_line_edit( context, edtUFiltroDificultadMax_Internalname, "Dificultad máxima", StringUtil.LTrim( StringUtil.Str( (decimal)(A55UFiltroDificultadMax), 9, 0)), edtUFiltroDificultadMax_Enabled) ;
+			GxWebStd.gx_single_line_edit( context, edtUFiltroCantPlatos_Internalname, "Filtro de cantidad de platos", StringUtil.Str( (decimal)(A56UFiltroCantPlatos), 1, 0), edtUFiltroCantPlatos_Enabled) ;
+			GxWebStd.gx_single_line_edit( context, edtUFiltroCantPlatosMin_Internalname, "Platos mínimos", StringUtil.LTrim( StringUtil.Str( (decimal)(A57UFiltroCantPlatosMin), 9, 0)), edtUFiltroCantPlatosMin_Enabled) ;
+			GxWebStd.gx_single_line_edit( context, edtUFiltroCantPlatosMax_Internalname, "Platos máximos", StringUtil.LTrim( StringUtil.Str( (decimal)(A58UFiltroCantPlatosMax), 9, 0)), edtUFiltroCantPlatosMax_Enabled) ;
+			GxWebStd.gx_single_line_edit( context, edtUFiltroTiempoPreparacion_Internalname, "Filtro de tiempo de preparación", StringUtil.Str( (decimal)(A59UFiltroTiempoPreparacion), 1, 0), edtUFiltroTiempoPreparacion_Enabled) ;
+			GxWebStd.gx_single_line_edit( context, edtUFiltroTiempoPreparacionMin_Internalname, "Tiempo de preparación mínimo", StringUtil.LTrim( StringUtil.Str( (decimal)(A60UFiltroTiempoPreparacionMin), 9, 0)), edtUFiltroTiempoPreparacionMin_Enabled) ;
+			GxWebStd.gx_single_line_edit( context, edtUFiltroTiempoPreparacionMax_Internalname, "Tiempo de preparación máximo", StringUtil.LTrim( StringUtil.Str( (decimal)(A61UFiltroTiempoPreparacionMax), 9, 0)), edtUFiltroTiempoPreparacionMax_Enabled) ;
+			context.WriteHtmlText( "</div>") ;
+			GxWebStd.gx_button_ctrl( context, bttBtn_enter_Internalname, "Confirmar", "EENTER.", bttBtn_enter_Visible, bttBtn_enter_Enabled) ;
+			GxWebStd.gx_button_ctrl( context, bttBtn_cancel_Internalname, "Cancelar", "", bttBtn_cancel_Visible, 1) ;
+			GxWebStd.gx_button_ctrl( context, bttBtn_delete_Internalname, "Eliminar", "EDELETE.", bttBtn_delete_Visible, bttBtn_delete_Enabled) ;
+			SendCloseFormHiddens( ) ;
+			context.WriteHtmlText( "</div></form></body></html>") ;
+		}
+
+		/// <summary>
+		/// The hidden fields: the saved (Z) values, the mode, the parameters, the photo's name, type and
+		/// stored file, and hsh, the mode signed with this session's key.
+		/// </summary>
+		protected void SendCloseFormHiddens( )
+		{
+			GxWebStd.gx_hidden_field( context, "Z4Perfiles_Email", Z4Perfiles_Email);
+			GxWebStd.gx_hidden_field( context, "Z35UFiltroAutomatico", StringUtil.Str( (decimal)(Z35UFiltroAutomatico), 1, 0));
+			GxWebStd.gx_hidden_field( context, "Z36UFiltroPrecio", StringUtil.Str( (decimal)(Z36UFiltroPrecio), 1, 0));
+			GxWebStd.gx_hidden_field( context, "Z37UFiltroPrecioMin", StringUtil.LTrim( StringUtil.Str( (decimal)(Z37UFiltroPrecioMin), 9, 0)));
+			GxWebStd.gx_hidden_field( context, "Z38UFiltroPrecioMax", StringUtil.LTrim( StringUtil.Str( (decimal)(Z38UFiltroPrecioMax), 9, 0)));
+			GxWebStd.gx_hidden_field( context, "Z39UFiltroVegetariano", StringUtil.Str( (decimal)(Z39UFiltroVegetariano), 1, 0));
+			GxWebStd.gx_hidden_field( context, "Z40UFiltroVegano", StringUtil.Str( (decimal)(Z40UFiltroVegano), 1, 0));
+			GxWebStd.gx_hidden_field( context, "Z41UFiltroDiabetico", StringUtil.Str( (decimal)(Z41UFiltroDiabetico), 1, 0));
+			GxWebStd.gx_hidden_field( context, "Z42UFiltroCeliaco", StringUtil.Str( (decimal)(Z42UFiltroCeliaco), 1, 0));
+			GxWebStd.gx_hidden_field( context, "Z43UFiltroCalorias", StringUtil.Str( (decimal)(Z43UFiltroCalorias), 1, 0));
+			GxWebStd.gx_hidden_field( context, "Z44UFiltroCaloriasMin", StringUtil.LTrim( StringUtil.Str( (decimal)(Z44UFiltroCaloriasMin), 9, 0)));
+			GxWebStd.gx_hidden_field( context, "Z45UFiltroCaloriasMax", StringUtil.LTrim( StringUtil.Str( (decimal)(Z45UFiltroCaloriasMax), 9, 0)));
+			GxWebStd.gx_hidden_field( context, "Z46UFiltroMomentoDia", StringUtil.Str( (decimal)(Z46UFiltroMomentoDia), 1, 0));
+			GxWebStd.gx_hidden_field( context, "Z47UFiltroMomentoDiaId", StringUtil.LTrim( StringUtil.Str( (decimal)(Z47UFiltroMomentoDiaId), 9, 0)));
+			GxWebStd.gx_hidden_field( context, "Z48UFiltroPuntuacion", StringUtil.Str( (decimal)(Z48UFiltroPuntuacion), 1, 0));
+			GxWebStd.gx_hidden_field( context, "Z49UFiltroPuntuacionMin", StringUtil.LTrim( StringUtil.Str( (decimal)(Z49UFiltroPuntuacionMin), 9, 0)));
+			GxWebStd.gx_hidden_field( context, "Z50UFiltroPuntuacionMax", StringUtil.LTrim( StringUtil.Str( (decimal)(Z50UFiltroPuntuacionMax), 9, 0)));
+			GxWebStd.gx_hidden_field( context, "Z51UFiltroEstacion", StringUtil.Str( (decimal)(Z51UFiltroEstacion), 1, 0));
+			GxWebStd.gx_hidden_field( context, "Z52UFiltroEstacionId", StringUtil.LTrim( StringUtil.Str( (decimal)(Z52UFiltroEstacionId), 9, 0)));
+			GxWebStd.gx_hidden_field( context, "Z53UFiltroDificultad", StringUtil.Str( (decimal)(Z53UFiltroDificultad), 1, 0));
+			GxWebStd.gx_hidden_field( context, "Z54UFiltroDificultadMin", StringUtil.LTrim( StringUtil.Str( (decimal)(Z54UFiltroDificultadMin), 9, 0)));
+			GxWebStd.gx_hidden_field( context, "Z55UFiltroDificultadMax", StringUtil.LTrim( StringUtil.Str( (decimal)(Z55UFiltroDificultadMax), 9, 0)));
+			GxWebStd.gx_hidden_field( context, "Z56UFiltroCantPlatos", StringUtil.Str( (decimal)(Z56UFiltroCantPlatos), 1, 0));
+			GxWebStd.gx_hidden_field( context, "Z57UFiltroCantPlatosMin", StringUtil.LTrim( StringUtil.Str( (decimal)(Z57UFiltroCantPlatosMin), 9, 0)));
+			GxWebStd.gx_hidden_field( context, "Z58UFiltroCantPlatosMax", StringUtil.LTrim( StringUtil.Str( (decimal)(Z58UFiltroCantPlatosMax), 9, 0)));
+			GxWebStd.gx_hidden_field( context, "Z59UFiltroTiempoPreparacion", StringUtil.Str( (decimal)(Z59UFiltroTiempoPreparacion), 1, 0));
+			GxWebStd.gx_hidden_field( context, "Z60UFiltroTiempoPreparacionMin", StringUtil.LTrim( StringUtil.Str( (decimal)(Z60UFiltroTiempoPreparacionMin), 9, 0)));
+			GxWebStd.gx_hidden_field( context, "Z61UFiltroTiempoPreparacionMax", StringUtil.LTrim( StringUtil.Str( (decimal)(Z61UFiltroTiempoPreparacionMax), 9, 0)));
+			GxWebStd.gx_hidden_field( context, "IsConfirmed", StringUtil.LTrim( StringUtil.Str( (decimal)(IsConfirmed), 4, 0)));
+			GxWebStd.gx_hidden_field( context, "IsModified", StringUtil.LTrim( StringUtil.Str( (decimal)(IsModified), 4, 0)));
+			GxWebStd.gx_hidden_field( context, "Mode", StringUtil.RTrim( Gx_mode));
+			GxWebStd.gx_hidden_field( context, "vMODE", StringUtil.RTrim( Gx_mode));
+			GxWebStd.gx_hidden_field( context, "vPERFILES_EMAIL", AV7Perfiles_Email);
+			GxWebStd.gx_hidden_field( context, "vPGMNAME", StringUtil.RTrim( AV11Pgmname));
+			GxWebStd.gx_hidden_field( context, "PERFILES_FOTO_Filename", StringUtil.RTrim( edtPerfiles_Foto_Filename));
+			GxWebStd.gx_hidden_field( context, "PERFILES_FOTO_Filetype", StringUtil.RTrim( edtPerfiles_Foto_Filetype));
+			GxWebStd.gx_hidden_field( context, "PERFILES_FOTO_gxBlob", A31Perfiles_Foto);
+			forbiddenHiddens = "hshPerfiles";
+			forbiddenHiddens = forbiddenHiddens + StringUtil.RTrim( context.localUtil.Format( Gx_mode, "@!"));
+			GxWebStd.gx_hidden_field( context, "hsh", GXUtil.GetEncryptedHash( forbiddenHiddens, GXKey));
+		}
 	}
 }

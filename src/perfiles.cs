@@ -563,6 +563,400 @@ namespace GeneXus.Programs {
       {
       }
 
+      /// <summary>
+      /// Sets the saved (Z) values that the concurrency check compares. With 4 or 0 they come from the
+      /// row that T00093 just read, or in insert mode from the values about to be inserted; with -4
+      /// they are the current values.
+      /// </summary>
+      protected void ZM099( short GX_JID )
+      {
+         if ( ( GX_JID == 4 ) || ( GX_JID == 0 ) )
+         {
+            if ( StringUtil.StrCmp(Gx_mode, "INS") != 0 )
+            {
+               Z32UNombreUsuario = T00093_A32UNombreUsuario[0];
+               Z33Perfiles_Nombre = T00093_A33Perfiles_Nombre[0];
+               Z34UApellido = T00093_A34UApellido[0];
+               Z35UFiltroAutomatico = T00093_A35UFiltroAutomatico[0];
+               Z36UFiltroPrecio = T00093_A36UFiltroPrecio[0];
+               Z37UFiltroPrecioMin = T00093_A37UFiltroPrecioMin[0];
+               Z38UFiltroPrecioMax = T00093_A38UFiltroPrecioMax[0];
+               Z39UFiltroVegetariano = T00093_A39UFiltroVegetariano[0];
+               Z40UFiltroVegano = T00093_A40UFiltroVegano[0];
+               Z41UFiltroDiabetico = T00093_A41UFiltroDiabetico[0];
+               Z42UFiltroCeliaco = T00093_A42UFiltroCeliaco[0];
+               Z43UFiltroCalorias = T00093_A43UFiltroCalorias[0];
+               Z44UFiltroCaloriasMin = T00093_A44UFiltroCaloriasMin[0];
+               Z45UFiltroCaloriasMax = T00093_A45UFiltroCaloriasMax[0];
+               Z46UFiltroMomentoDia = T00093_A46UFiltroMomentoDia[0];
+               Z47UFiltroMomentoDiaId = T00093_A47UFiltroMomentoDiaId[0];
+               Z48UFiltroPuntuacion = T00093_A48UFiltroPuntuacion[0];
+               Z49UFiltroPuntuacionMin = T00093_A49UFiltroPuntuacionMin[0];
+               Z50UFiltroPuntuacionMax = T00093_A50UFiltroPuntuacionMax[0];
+               Z51UFiltroEstacion = T00093_A51UFiltroEstacion[0];
+               Z52UFiltroEstacionId = T00093_A52UFiltroEstacionId[0];
+               Z53UFiltroDificultad = T00093_A53UFiltroDificultad[0];
+               Z54UFiltroDificultadMin = T00093_A54UFiltroDificultadMin[0];
+               Z55UFiltroDificultadMax = T00093_A55UFiltroDificultadMax[0];
+               Z56UFiltroCantPlatos = T00093_A56UFiltroCantPlatos[0];
+               Z57UFiltroCantPlatosMin = T00093_A57UFiltroCantPlatosMin[0];
+               Z58UFiltroCantPlatosMax = T00093_A58UFiltroCantPlatosMax[0];
+               Z59UFiltroTiempoPreparacion = T00093_A59UFiltroTiempoPreparacion[0];
+               Z60UFiltroTiempoPreparacionMin = T00093_A60UFiltroTiempoPreparacionMin[0];
+               Z61UFiltroTiempoPreparacionMax = T00093_A61UFiltroTiempoPreparacionMax[0];
+            }
+            else
+            {
+               Z32UNombreUsuario = A32UNombreUsuario;
+               Z33Perfiles_Nombre = A33Perfiles_Nombre;
+               Z34UApellido = A34UApellido;
+               Z35UFiltroAutomatico = A35UFiltroAutomatico;
+               Z36UFiltroPrecio = A36UFiltroPrecio;
+               Z37UFiltroPrecioMin = A37UFiltroPrecioMin;
+               Z38UFiltroPrecioMax = A38UFiltroPrecioMax;
+               Z39UFiltroVegetariano = A39UFiltroVegetariano;
+               Z40UFiltroVegano = A40UFiltroVegano;
+               Z41UFiltroDiabetico = A41UFiltroDiabetico;
+               Z42UFiltroCeliaco = A42UFiltroCeliaco;
+               Z43UFiltroCalorias = A43UFiltroCalorias;
+               Z44UFiltroCaloriasMin = A44UFiltroCaloriasMin;
+               Z45UFiltroCaloriasMax = A45UFiltroCaloriasMax;
+               Z46UFiltroMomentoDia = A46UFiltroMomentoDia;
+               Z47UFiltroMomentoDiaId = A47UFiltroMomentoDiaId;
+               Z48UFiltroPuntuacion = A48UFiltroPuntuacion;
+               Z49UFiltroPuntuacionMin = A49UFiltroPuntuacionMin;
+               Z50UFiltroPuntuacionMax = A50UFiltroPuntuacionMax;
+               Z51UFiltroEstacion = A51UFiltroEstacion;
+               Z52UFiltroEstacionId = A52UFiltroEstacionId;
+               Z53UFiltroDificultad = A53UFiltroDificultad;
+               Z54UFiltroDificultadMin = A54UFiltroDificultadMin;
+               Z55UFiltroDificultadMax = A55UFiltroDificultadMax;
+               Z56UFiltroCantPlatos = A56UFiltroCantPlatos;
+               Z57UFiltroCantPlatosMin = A57UFiltroCantPlatosMin;
+               Z58UFiltroCantPlatosMax = A58UFiltroCantPlatosMax;
+               Z59UFiltroTiempoPreparacion = A59UFiltroTiempoPreparacion;
+               Z60UFiltroTiempoPreparacionMin = A60UFiltroTiempoPreparacionMin;
+               Z61UFiltroTiempoPreparacionMax = A61UFiltroTiempoPreparacionMax;
+            }
+         }
+         if ( GX_JID == -4 )
+         {
+            Z4Perfiles_Email = A4Perfiles_Email;
+            Z31Perfiles_Foto = A31Perfiles_Foto;
+            Z32UNombreUsuario = A32UNombreUsuario;
+            Z33Perfiles_Nombre = A33Perfiles_Nombre;
+            Z34UApellido = A34UApellido;
+            Z35UFiltroAutomatico = A35UFiltroAutomatico;
+            Z36UFiltroPrecio = A36UFiltroPrecio;
+            Z37UFiltroPrecioMin = A37UFiltroPrecioMin;
+            Z38UFiltroPrecioMax = A38UFiltroPrecioMax;
+            Z39UFiltroVegetariano = A39UFiltroVegetariano;
+            Z40UFiltroVegano = A40UFiltroVegano;
+            Z41UFiltroDiabetico = A41UFiltroDiabetico;
+            Z42UFiltroCeliaco = A42UFiltroCeliaco;
+            Z43UFiltroCalorias = A43UFiltroCalorias;
+            Z44UFiltroCaloriasMin = A44UFiltroCaloriasMin;
+            Z45UFiltroCaloriasMax = A45UFiltroCaloriasMax;
+            Z46UFiltroMomentoDia = A46UFiltroMomentoDia;
+            Z47UFiltroMomentoDiaId = A47UFiltroMomentoDiaId;
+            Z48UFiltroPuntuacion = A48UFiltroPuntuacion;
+            Z49UFiltroPuntuacionMin = A49UFiltroPuntuacionMin;
+            Z50UFiltroPuntuacionMax = A50UFiltroPuntuacionMax;
+            Z51UFiltroEstacion = A51UFiltroEstacion;
+            Z52UFiltroEstacionId = A52UFiltroEstacionId;
+            Z53UFiltroDificultad = A53UFiltroDificultad;
+            Z54UFiltroDificultadMin = A54UFiltroDificultadMin;
+            Z55UFiltroDificultadMax = A55UFiltroDificultadMax;
+            Z56UFiltroCantPlatos = A56UFiltroCantPlatos;
+            Z57UFiltroCantPlatosMin = A57UFiltroCantPlatosMin;
+            Z58UFiltroCantPlatosMax = A58UFiltroCantPlatosMax;
+            Z59UFiltroTiempoPreparacion = A59UFiltroTiempoPreparacion;
+            Z60UFiltroTiempoPreparacionMin = A60UFiltroTiempoPreparacionMin;
+            Z61UFiltroTiempoPreparacionMax = A61UFiltroTiempoPreparacionMax;
+         }
+      }
+
+      /// <summary>
+      /// Reads the whole profile of the current e-mail into the A fields and takes them as the saved
+      /// values.
+      /// </summary>
+      protected void Load099( )
+      {
+         /* Using cursor T00095 */
+         pr_datastore1.execute(3, new Object[] {A4Perfiles_Email});
+         if ( (pr_datastore1.getStatus(3) != 101) )
+         {
+            RcdFound9 = 1;
+            A32UNombreUsuario = T00095_A32UNombreUsuario[0];
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A32UNombreUsuario", A32UNombreUsuario);
+            A33Perfiles_Nombre = T00095_A33Perfiles_Nombre[0];
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A33Perfiles_Nombre", A33Perfiles_Nombre);
+            A34UApellido = T00095_A34UApellido[0];
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A34UApellido", A34UApellido);
+            A35UFiltroAutomatico = T00095_A35UFiltroAutomatico[0];
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A35UFiltroAutomatico", StringUtil.Str( (decimal)(A35UFiltroAutomatico), 1, 0));
+            A36UFiltroPrecio = T00095_A36UFiltroPrecio[0];
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A36UFiltroPrecio", StringUtil.Str( (decimal)(A36UFiltroPrecio), 1, 0));
+            A37UFiltroPrecioMin = T00095_A37UFiltroPrecioMin[0];
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A37UFiltroPrecioMin", StringUtil.LTrim( StringUtil.Str( (decimal)(A37UFiltroPrecioMin), 9, 0)));
+            A38UFiltroPrecioMax = T00095_A38UFiltroPrecioMax[0];
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A38UFiltroPrecioMax", StringUtil.LTrim( StringUtil.Str( (decimal)(A38UFiltroPrecioMax), 9, 0)));
+            A39UFiltroVegetariano = T00095_A39UFiltroVegetariano[0];
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A39UFiltroVegetariano", StringUtil.Str( (decimal)(A39UFiltroVegetariano), 1, 0));
+            A40UFiltroVegano = T00095_A40UFiltroVegano[0];
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A40UFiltroVegano", StringUtil.Str( (decimal)(A40UFiltroVegano), 1, 0));
+            A41UFiltroDiabetico = T00095_A41UFiltroDiabetico[0];
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A41UFiltroDiabetico", StringUtil.Str( (decimal)(A41UFiltroDiabetico), 1, 0));
+            A42UFiltroCeliaco = T00095_A42UFiltroCeliaco[0];
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A42UFiltroCeliaco", StringUtil.Str( (decimal)(A42UFiltroCeliaco), 1, 0));
+            A43UFiltroCalorias = T00095_A43UFiltroCalorias[0];
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A43UFiltroCalorias", StringUtil.Str( (decimal)(A43UFiltroCalorias), 1, 0));
+            A44UFiltroCaloriasMin = T00095_A44UFiltroCaloriasMin[0];
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A44UFiltroCaloriasMin", StringUtil.LTrim( StringUtil.Str( (decimal)(A44UFiltroCaloriasMin), 9, 0)));
+            A45UFiltroCaloriasMax = T00095_A45UFiltroCaloriasMax[0];
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A45UFiltroCaloriasMax", StringUtil.LTrim( StringUtil.Str( (decimal)(A45UFiltroCaloriasMax), 9, 0)));
+            A46UFiltroMomentoDia = T00095_A46UFiltroMomentoDia[0];
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A46UFiltroMomentoDia", StringUtil.Str( (decimal)(A46UFiltroMomentoDia), 1, 0));
+            A47UFiltroMomentoDiaId = T00095_A47UFiltroMomentoDiaId[0];
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A47UFiltroMomentoDiaId", StringUtil.LTrim( StringUtil.Str( (decimal)(A47UFiltroMomentoDiaId), 9, 0)));
+            n47UFiltroMomentoDiaId = T00095_n47UFiltroMomentoDiaId[0];
+            A48UFiltroPuntuacion = T00095_A48UFiltroPuntuacion[0];
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A48UFiltroPuntuacion", StringUtil.Str( (decimal)(A48UFiltroPuntuacion), 1, 0));
+            A49UFiltroPuntuacionMin = T00095_A49UFiltroPuntuacionMin[0];
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A49UFiltroPuntuacionMin", StringUtil.LTrim( StringUtil.Str( (decimal)(A49UFiltroPuntuacionMin), 9, 0)));
+            A50UFiltroPuntuacionMax = T00095_A50UFiltroPuntuacionMax[0];
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A50UFiltroPuntuacionMax", StringUtil.LTrim( StringUtil.Str( (decimal)(A50UFiltroPuntuacionMax), 9, 0)));
+            A51UFiltroEstacion = T00095_A51UFiltroEstacion[0];
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A51UFiltroEstacion", StringUtil.Str( (decimal)(A51UFiltroEstacion), 1, 0));
+            A52UFiltroEstacionId = T00095_A52UFiltroEstacionId[0];
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A52UFiltroEstacionId", StringUtil.LTrim( StringUtil.Str( (decimal)(A52UFiltroEstacionId), 9, 0)));
+            n52UFiltroEstacionId = T00095_n52UFiltroEstacionId[0];
+            A53UFiltroDificultad = T00095_A53UFiltroDificultad[0];
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A53UFiltroDificultad", StringUtil.Str( (decimal)(A53UFiltroDificultad), 1, 0));
+            A54UFiltroDificultadMin = T00095_A54UFiltroDificultadMin[0];
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A54UFiltroDificultadMin", StringUtil.LTrim( StringUtil.Str( (decimal)(A54UFiltroDificultadMin), 9, 0)));
+            A55UFiltroDificultadMax = T00095_A55UFiltroDificultadMax[0];
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A55UFiltroDificultadMax", StringUtil.LTrim( StringUtil.Str( (decimal)(A55UFiltroDificultadMax), 9, 0)));
+            A56UFiltroCantPlatos = T00095_A56UFiltroCantPlatos[0];
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A56UFiltroCantPlatos", StringUtil.Str( (decimal)(A56UFiltroCantPlatos), 1, 0));
+            A57UFiltroCantPlatosMin = T00095_A57UFiltroCantPlatosMin[0];
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A57UFiltroCantPlatosMin", StringUtil.LTrim( StringUtil.Str( (decimal)(A57UFiltroCantPlatosMin), 9, 0)));
+            A58UFiltroCantPlatosMax = T00095_A58UFiltroCantPlatosMax[0];
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A58UFiltroCantPlatosMax", StringUtil.LTrim( StringUtil.Str( (decimal)(A58UFiltroCantPlatosMax), 9, 0)));
+            A59UFiltroTiempoPreparacion = T00095_A59UFiltroTiempoPreparacion[0];
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A59UFiltroTiempoPreparacion", StringUtil.Str( (decimal)(A59UFiltroTiempoPreparacion), 1, 0));
+            A60UFiltroTiempoPreparacionMin = T00095_A60UFiltroTiempoPreparacionMin[0];
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A60UFiltroTiempoPreparacionMin", StringUtil.LTrim( StringUtil.Str( (decimal)(A60UFiltroTiempoPreparacionMin), 9, 0)));
+            A61UFiltroTiempoPreparacionMax = T00095_A61UFiltroTiempoPreparacionMax[0];
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A61UFiltroTiempoPreparacionMax", StringUtil.LTrim( StringUtil.Str( (decimal)(A61UFiltroTiempoPreparacionMax), 9, 0)));
+            A31Perfiles_Foto = T00095_A31Perfiles_Foto[0];
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A31Perfiles_Foto", A31Perfiles_Foto);
+            context.httpAjaxContext.ajax_rsp_assign_prop("", false, edtPerfiles_Foto_Internalname, "URL", context.PathToRelativeUrl( A31Perfiles_Foto), true);
+            n31Perfiles_Foto = T00095_n31Perfiles_Foto[0];
+            ZM099( -4) ;
+         }
+         pr_datastore1.close(3);
+      }
+
+      /// <summary>
+      /// The profile's e-mail must be one of the users' (table Usuarios).
+      /// </summary>
+      protected void CheckExtendedTable099( )
+      {
+         /* Using cursor T00094 */
+         pr_datastore1.execute(2, new Object[] {A4Perfiles_Email});
+         if ( (pr_datastore1.getStatus(2) == 101) )
+         {
+            GX_msglist.addItem("No existe 'Perfiles Usuarios'.", "ForeignKeyNotFound", 1, "PERFILES_EMAIL");
+            AnyError = 1;
+            GX_FocusControl = edtPerfiles_Email_Internalname;
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "GX_FocusControl", GX_FocusControl);
+         }
+         pr_datastore1.close(2);
+      }
+
+      protected void CloseExtendedTableCursors099( )
+      {
+         pr_datastore1.close(2);
+      }
+
+      /// <summary>
+      /// Delete acts on a stored profile, so its button is off while a new one is entered.
+      /// </summary>
+      protected void standaloneModal( )
+      {
+         if ( StringUtil.StrCmp(Gx_mode, "INS") == 0 )
+         {
+            bttBtn_delete_Enabled = 0;
+         }
+         else
+         {
+            bttBtn_delete_Enabled = 1;
+         }
+         context.httpAjaxContext.ajax_rsp_assign_prop("", false, bttBtn_delete_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( (decimal)(bttBtn_delete_Enabled), 5, 0)), true);
+      }
+
+      protected void standaloneNotModal( )
+      {
+         // The selection list that BTN_SELECT and PROMPT_4 open belongs to the larger program and is
+         // not in these files, so both are drawn hidden.
+         bttBtn_select_Visible = 0;
+         imgprompt_4_Visible = 0;
+         // A form opened for one profile keeps to it: the key comes from the parameter, its field is
+         // read only and the toolbar that moves to other profiles is hidden.
+         if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV7Perfiles_Email)) )
+         {
+            A4Perfiles_Email = AV7Perfiles_Email;
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A4Perfiles_Email", A4Perfiles_Email);
+            edtPerfiles_Email_Enabled = 0;
+            bttBtn_first_Visible = 0;
+            bttBtn_previous_Visible = 0;
+            bttBtn_next_Visible = 0;
+            bttBtn_last_Visible = 0;
+         }
+      }
+
+      /// <summary>
+      /// This form has no property defaults beyond those that initialize_properties sets.
+      /// </summary>
+      protected void assign_properties_default( )
+      {
+      }
+
+      /// <summary>
+      /// Display shows a profile without changing it and a delete is confirmed with Confirm: neither
+      /// shows Delete, display has no Confirm, and no field of either can be changed.
+      /// </summary>
+      protected void disable_std_buttons( )
+      {
+         if ( ( StringUtil.StrCmp(Gx_mode, "DSP") == 0 ) || ( StringUtil.StrCmp(Gx_mode, "DLT") == 0 ) )
+         {
+            bttBtn_delete_Visible = 0;
+            if ( StringUtil.StrCmp(Gx_mode, "DSP") == 0 )
+            {
+               bttBtn_enter_Visible = 0;
+            }
+            edtPerfiles_Email_Enabled = 0;
+            edtPerfiles_Foto_Enabled = 0;
+            edtUNombreUsuario_Enabled = 0;
+            edtPerfiles_Nombre_Enabled = 0;
+            edtUApellido_Enabled = 0;
+            edtUFiltroAutomatico_Enabled = 0;
+            edtUFiltroPrecio_Enabled = 0;
+            edtUFiltroPrecioMin_Enabled = 0;
+            edtUFiltroPrecioMax_Enabled = 0;
+            edtUFiltroVegetariano_Enabled = 0;
+            edtUFiltroVegano_Enabled = 0;
+            edtUFiltroDiabetico_Enabled = 0;
+            edtUFiltroCeliaco_Enabled = 0;
+            edtUFiltroCalorias_Enabled = 0;
+            edtUFiltroCaloriasMin_Enabled = 0;
+            edtUFiltroCaloriasMax_Enabled = 0;
+            edtUFiltroMomentoDia_Enabled = 0;
+            edtUFiltroMomentoDiaId_Enabled = 0;
+            edtUFiltroPuntuacion_Enabled = 0;
+            edtUFiltroPuntuacionMin_Enabled = 0;
+            edtUFiltroPuntuacionMax_Enabled = 0;
+            edtUFiltroEstacion_Enabled = 0;
+            edtUFiltroEstacionId_Enabled = 0;
+            edtUFiltroDificultad_Enabled = 0;
+            edtUFiltroDificultadMin_Enabled = 0;
+            edtUFiltroDificultadMax_Enabled = 0;
+            edtUFiltroCantPlatos_Enabled = 0;
+            edtUFiltroCantPlatosMin_Enabled = 0;
+            edtUFiltroCantPlatosMax_Enabled = 0;
+            edtUFiltroTiempoPreparacion_Enabled = 0;
+            edtUFiltroTiempoPreparacionMin_Enabled = 0;
+            edtUFiltroTiempoPreparacionMax_Enabled = 0;
+         }
+      }
+
+      /// <summary>
+      /// Checks the loaded record as its save would; with no error it counts as confirmed.
+      /// </summary>
+      protected void CONFIRM_090( )
+      {
+         BeforeValidate099( ) ;
+         if ( AnyError == 0 )
+         {
+            if ( StringUtil.StrCmp(Gx_mode, "DLT") == 0 )
+            {
+               OnDeleteControls099( ) ;
+            }
+            else
+            {
+               CheckExtendedTable099( ) ;
+               CloseExtendedTableCursors099( ) ;
+            }
+         }
+         if ( AnyError == 0 )
+         {
+            IsConfirmed = 1;
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "IsConfirmed", StringUtil.LTrim( StringUtil.Str( (decimal)(IsConfirmed), 4, 0)));
+         }
+      }
+
+      /// <summary>
+      /// After a commit the values just stored are the saved ones, so the form drawn next checks its
+      /// following change against this row.
+      /// </summary>
+      protected void ConfirmValues090( )
+      {
+         ZM099( -4) ;
+         IsConfirmed = 0;
+         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "IsConfirmed", StringUtil.LTrim( StringUtil.Str( (decimal)(IsConfirmed), 4, 0)));
+      }
+
+      /// <summary>
+      /// The buttons of this form keep one caption, so there is none to reset.
+      /// </summary>
+      protected void ResetCaption090( )
+      {
+      }
+
+      /// <summary>
+      /// Once a transaction has ended, runs After Trn and gets the form ready again; after an insert it
+      /// is blank for the next profile.
+      /// </summary>
+      protected void AfterTrn( )
+      {
+         if ( trnEnded == 1 )
+         {
+            /* Execute user event: After Trn */
+            E12092 ();
+            trnEnded = 0;
+            standaloneNotModal( ) ;
+            standaloneModal( ) ;
+            if ( StringUtil.StrCmp(Gx_mode, "INS") == 0 )
+            {
+               /* Clear variables for new insertion. */
+               InitAll099( ) ;
+            }
+         }
+      }
+
+      /// <summary>
+      /// Start: a calling page leaves the context of the call in the web session.
+      /// </summary>
+      protected void E11092( )
+      {
+         /* Start Routine */
+         AV9TrnContext.FromXml(AV10WebSession.Get("TrnContext"));
+      }
+
+      /// <summary>
+      /// After Trn: when a calling page left its URL, the browser goes back there.
+      /// </summary>
+      protected void E12092( )
+      {
+         /* After Trn Routine */
+         if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV9TrnContext.gxTpr_Callerurl)) )
+         {
+            context.wjLoc = AV9TrnContext.gxTpr_Callerurl;
+            context.nUserReturn = 1;
+         }
+      }
+
    }
 
 }
