@@ -7,9 +7,9 @@ CREATE TABLE IF NOT EXISTS Usuarios (
 CREATE TABLE IF NOT EXISTS Perfiles (
   Perfiles_Email varchar(100) COLLATE "C" NOT NULL PRIMARY KEY,
   Perfiles_Foto bytea,
-  UNombreUsuario varchar(40) NOT NULL,
-  Perfiles_Nombre varchar(40) NOT NULL,
-  UApellido varchar(40) NOT NULL,
+  UNombreUsuario varchar NOT NULL,
+  Perfiles_Nombre varchar NOT NULL,
+  UApellido varchar NOT NULL,
   UFiltroAutomatico smallint NOT NULL,
   UFiltroPrecio smallint NOT NULL,
   UFiltroPrecioMin integer NOT NULL,

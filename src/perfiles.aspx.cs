@@ -725,7 +725,8 @@ namespace GeneXus.Programs {
 		}
 
 		/// <summary>
-		/// Runs the event of the button that was pressed, which the post names in _EventName.
+		/// Runs the event of the button that was pressed, which the post names in _EventName. A posted
+		/// value that failed its check keeps the form where it is: no other profile is shown.
 		/// </summary>
 		protected void Process( )
 		{
@@ -740,19 +741,19 @@ namespace GeneXus.Programs {
 				{
 					btn_delete( ) ;
 				}
-				else if ( StringUtil.StrCmp(sEvt, "EFIRST.") == 0 )
+				else if ( ( StringUtil.StrCmp(sEvt, "EFIRST.") == 0 ) && ( AnyError == 0 ) )
 				{
 					btn_first( ) ;
 				}
-				else if ( StringUtil.StrCmp(sEvt, "EPREVIOUS.") == 0 )
+				else if ( ( StringUtil.StrCmp(sEvt, "EPREVIOUS.") == 0 ) && ( AnyError == 0 ) )
 				{
 					btn_previous( ) ;
 				}
-				else if ( StringUtil.StrCmp(sEvt, "ENEXT.") == 0 )
+				else if ( ( StringUtil.StrCmp(sEvt, "ENEXT.") == 0 ) && ( AnyError == 0 ) )
 				{
 					btn_next( ) ;
 				}
-				else if ( StringUtil.StrCmp(sEvt, "ELAST.") == 0 )
+				else if ( ( StringUtil.StrCmp(sEvt, "ELAST.") == 0 ) && ( AnyError == 0 ) )
 				{
 					btn_last( ) ;
 				}

@@ -825,13 +825,18 @@ namespace GeneXus.Programs {
 
       /// <summary>
       /// Display shows a profile without changing it and a delete is confirmed with Confirm: neither
-      /// shows Delete, display has no Confirm, and no field of either can be changed.
+      /// shows Delete or the toolbar that moves to other profiles, display has no Confirm, and no
+      /// field of either can be changed.
       /// </summary>
       protected void disable_std_buttons( )
       {
          if ( ( StringUtil.StrCmp(Gx_mode, "DSP") == 0 ) || ( StringUtil.StrCmp(Gx_mode, "DLT") == 0 ) )
          {
             bttBtn_delete_Visible = 0;
+            bttBtn_first_Visible = 0;
+            bttBtn_previous_Visible = 0;
+            bttBtn_next_Visible = 0;
+            bttBtn_last_Visible = 0;
             if ( StringUtil.StrCmp(Gx_mode, "DSP") == 0 )
             {
                bttBtn_enter_Visible = 0;

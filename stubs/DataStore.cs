@@ -7,6 +7,7 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
+using System.Security.Cryptography;
 using GeneXus.Application;
 using GeneXus.Data;
 using GeneXus.Data.NTier.ADO;
@@ -174,7 +175,8 @@ namespace GeneXus.Data.NTier
             return wasNull(column) ? 0 : Convert.ToInt32(row[column - 1]);
          }
 
-         // The bytes go to a new file under the web folder; its path is the value, "" for null.
+         // The bytes go to a file under the web folder, named by their hash so that each read of the
+         // same bytes finds the same file; its path is the value, "" for null.
          public string getBLOBFile(int column)
          {
             if (wasNull(column))
@@ -183,8 +185,16 @@ namespace GeneXus.Data.NTier
             }
             string folder = Path.Combine(context.GetPhysicalPath(), "blobs");
             Directory.CreateDirectory(folder);
-            string path = Path.Combine(folder, Guid.NewGuid().ToString("N"));
-            File.WriteAllBytes(path, (byte[])row[column - 1]);
+            byte[] bytes = (byte[])row[column - 1];
+            string path;
+            using (SHA256 sha = SHA256.Create())
+            {
+               path = Path.Combine(folder, BitConverter.ToString(sha.ComputeHash(bytes)).Replace("-", ""));
+            }
+            if (!File.Exists(path))
+            {
+               File.WriteAllBytes(path, bytes);
+            }
             return path;
          }
       }

@@ -51,14 +51,15 @@ namespace GeneXus.Application
          GX_webresponse = new GxHttpResponse(Buffer);
       }
 
-      // Binds the request. A request without the session cookie gets a new session key; a page opened
-      // by GET remembers in the web session the page it was opened from, to return there.
+      // Binds the request. A request without a session cookie that this server can decrypt (one issued
+      // before a restart) gets a new session key; a page opened by GET remembers in the web session the
+      // page it was opened from, to return there.
       public void Bind(HttpContext httpContext)
       {
          HttpContext = httpContext;
          HttpCookie cookie = httpContext.Request.Cookies["GX_SESSION_ID"];
          sessionCookie = cookie == null ? "" : cookie.Value;
-         if (string.IsNullOrEmpty(sessionCookie))
+         if (string.IsNullOrEmpty(Crypto.Decrypt64(sessionCookie, Crypto.GetServerKey())))
          {
             sessionCookie = Crypto.Encrypt64(Crypto.GetRandomKey(), Crypto.GetServerKey());
             httpContext.Response.Cookies.Add(new HttpCookie("GX_SESSION_ID", sessionCookie) { HttpOnly = true });

@@ -6,12 +6,18 @@ using Npgsql;
 // input it drew, changed where the test says.
 public class Page
 {
-   static readonly string Site = Environment.GetEnvironmentVariable("PERFILES_URL") ?? "http://127.0.0.1:8080/";
-   readonly HttpClient client = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer(), AllowAutoRedirect = false }) { BaseAddress = new Uri(Site) };
+   public static readonly string Site = Environment.GetEnvironmentVariable("PERFILES_URL") ?? "http://127.0.0.1:8080/";
+   public readonly CookieContainer Cookies = new CookieContainer();
+   readonly HttpClient client;
    string url = "";
    public string Html = "";
    public HttpStatusCode Status;
    public Uri? Location;
+
+   public Page()
+   {
+      client = new HttpClient(new HttpClientHandler { CookieContainer = Cookies, AllowAutoRedirect = false }) { BaseAddress = new Uri(Site) };
+   }
 
    public async Task Open(string query, string? referer = null)
    {

@@ -54,10 +54,11 @@ public class PerfilesTests
    public async Task AddStoresTheProfileAndBlanksTheForm()
    {
       string email = Db.NewUser();
-      var page = await Add(email, Photo);
+      string user = "ana maría de los ángeles gutiérrez fernández";
+      var page = await Add(email, Photo, user);
       Assert.Equal(new[] { "SuccessfullyAdded@: Los datos se agregaron correctamente" }, page.Messages());
       Assert.Equal("", page.Inputs()["PERFILES_EMAIL"]);
-      Assert.Equal("ana", Stored("UNombreUsuario", email));
+      Assert.Equal(user, Stored("UNombreUsuario", email));
       Assert.Equal((short)3, Stored("UFiltroPrecio", email));
       Assert.Equal(DBNull.Value, Stored("UFiltroMomentoDiaId", email));
       Assert.Equal(Photo, Stored("Perfiles_Foto", email));
@@ -168,6 +169,14 @@ public class PerfilesTests
       await page.Press("EENTER.", new() { ["vMODE"] = "DLT", ["Mode"] = "DLT" });
       Assert.Equal(HttpStatusCode.Forbidden, page.Status);
       Assert.NotNull(Stored("Perfiles_Email", email));
+
+      // A session cookie from an earlier start of the server is replaced, and the form still posts.
+      var later = new Page();
+      later.Cookies.Add(new Uri(Page.Site), new Cookie("GX_SESSION_ID", "ZnJvbSBhbiBlYXJsaWVyIHN0YXJ0IG9mIHRoZSBzZXJ2ZXI="));
+      await later.Open("UPD," + Uri.EscapeDataString(email));
+      await later.Press("EENTER.", new() { ["UNOMBREUSUARIO"] = "bea" });
+      Assert.Equal(HttpStatusCode.OK, later.Status);
+      Assert.Equal("bea", Stored("UNombreUsuario", email));
    }
 
    [Fact]
@@ -203,6 +212,10 @@ public class PerfilesTests
       }
       Assert.Equal(new[] { a + " UPD 0", b + " UPD 0", c + " UPD 0", c + " UPD 1", c + " UPD 0", b + " UPD 0", a + " UPD 0", a + " UPD 1" }, seen);
       Assert.Equal("ana", page.Inputs()["UNOMBREUSUARIO"]);
+      await page.Press("ENEXT.", new() { ["UFILTROPRECIO"] = "12" });
+      Assert.Equal(a, page.Inputs()["PERFILES_EMAIL"]);
+      Assert.Equal("ana", page.Inputs()["UNOMBREUSUARIO"]);
+      Assert.Equal(new[] { "@UFILTROPRECIO: Valor numérico no válido" }, page.Messages());
    }
 
    [Fact]
@@ -210,6 +223,7 @@ public class PerfilesTests
    {
       string email = Db.NewUser();
       await Add(email, Photo);
+      var links = new List<string>();
       foreach (string mode in new[] { "DSP,", "viewer," })
       {
          var page = new Page();
@@ -219,9 +233,13 @@ public class PerfilesTests
          Assert.Contains("name=\"PERFILES_FOTO\" id=\"PERFILES_FOTO\" disabled", page.Html);
          Assert.False(page.IsShown("BTN_ENTER"));
          Assert.False(page.IsShown("BTN_DELETE"));
+         Assert.False(page.IsShown("BTN_NEXT"));
          string link = System.Text.RegularExpressions.Regex.Match(page.Html, "PERFILES_FOTO_Link\" href=\"([^\"]+)\"").Groups[1].Value;
          Assert.Equal(Photo, await page.Download(link));
+         links.Add(link);
       }
+      // Each showing of the same photo uses the same file.
+      Assert.Single(links.Distinct());
    }
 
    [Fact]
