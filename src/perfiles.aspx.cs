@@ -53,7 +53,7 @@ namespace GeneXus.Programs {
 					context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A31Perfiles_Foto", A31Perfiles_Foto);
 					// The photo counts as null when it is empty or only spaces. The earlier n31 =
 					// false is overwritten here, so only this result matters.
-					n31Perfiles_Foto = (String.IsNullOrEmpty(StringUtil.RTrim( A31Perfiles_Foto)) ? true : false);
+					n31Perfiles_Foto = String.IsNullOrEmpty(StringUtil.RTrim( A31Perfiles_Foto));
 					A32UNombreUsuario = cgiGet( edtUNombreUsuario_Internalname);
 					context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A32UNombreUsuario", A32UNombreUsuario);
 					A33Perfiles_Nombre = cgiGet( edtPerfiles_Nombre_Internalname);
@@ -75,12 +75,12 @@ namespace GeneXus.Programs {
 						// the sense that each later failure overwrites GX_FocusControl, so the
 						// last failing field gets focus.
 						A35UFiltroAutomatico = 0;
-						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A35UFiltroAutomatico", StringUtil.Str( (decimal)(A35UFiltroAutomatico), 1, 0));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A35UFiltroAutomatico", StringUtil.Str( A35UFiltroAutomatico, 1, 0));
 					}
 					else
 					{
 						A35UFiltroAutomatico = (short)(context.localUtil.CToN( cgiGet( edtUFiltroAutomatico_Internalname), ",", "."));
-						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A35UFiltroAutomatico", StringUtil.Str( (decimal)(A35UFiltroAutomatico), 1, 0));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A35UFiltroAutomatico", StringUtil.Str( A35UFiltroAutomatico, 1, 0));
 					}
 					if ( ( context.localUtil.CToN( cgiGet( edtUFiltroPrecio_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtUFiltroPrecio_Internalname), ",", ".") > Convert.ToDecimal( 9 )) )
 					{
@@ -90,12 +90,12 @@ namespace GeneXus.Programs {
 						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "GX_FocusControl", GX_FocusControl);
 						wbErr = true;
 						A36UFiltroPrecio = 0;
-						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A36UFiltroPrecio", StringUtil.Str( (decimal)(A36UFiltroPrecio), 1, 0));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A36UFiltroPrecio", StringUtil.Str( A36UFiltroPrecio, 1, 0));
 					}
 					else
 					{
 						A36UFiltroPrecio = (short)(context.localUtil.CToN( cgiGet( edtUFiltroPrecio_Internalname), ",", "."));
-						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A36UFiltroPrecio", StringUtil.Str( (decimal)(A36UFiltroPrecio), 1, 0));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A36UFiltroPrecio", StringUtil.Str( A36UFiltroPrecio, 1, 0));
 					}
 					// The Min, Max and Id fields accept 0 to 999999999, which is nine digits and
 					// fits an int. An input like "5.9" is truncated to 5 by the cast.
@@ -107,12 +107,12 @@ namespace GeneXus.Programs {
 						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "GX_FocusControl", GX_FocusControl);
 						wbErr = true;
 						A37UFiltroPrecioMin = 0;
-						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A37UFiltroPrecioMin", StringUtil.LTrim( StringUtil.Str( (decimal)(A37UFiltroPrecioMin), 9, 0)));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A37UFiltroPrecioMin", StringUtil.LTrim( StringUtil.Str( A37UFiltroPrecioMin, 9, 0)));
 					}
 					else
 					{
 						A37UFiltroPrecioMin = (int)(context.localUtil.CToN( cgiGet( edtUFiltroPrecioMin_Internalname), ",", "."));
-						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A37UFiltroPrecioMin", StringUtil.LTrim( StringUtil.Str( (decimal)(A37UFiltroPrecioMin), 9, 0)));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A37UFiltroPrecioMin", StringUtil.LTrim( StringUtil.Str( A37UFiltroPrecioMin, 9, 0)));
 					}
 					if ( ( context.localUtil.CToN( cgiGet( edtUFiltroPrecioMax_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtUFiltroPrecioMax_Internalname), ",", ".") > Convert.ToDecimal( 999999999 )) )
 					{
@@ -122,12 +122,12 @@ namespace GeneXus.Programs {
 						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "GX_FocusControl", GX_FocusControl);
 						wbErr = true;
 						A38UFiltroPrecioMax = 0;
-						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A38UFiltroPrecioMax", StringUtil.LTrim( StringUtil.Str( (decimal)(A38UFiltroPrecioMax), 9, 0)));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A38UFiltroPrecioMax", StringUtil.LTrim( StringUtil.Str( A38UFiltroPrecioMax, 9, 0)));
 					}
 					else
 					{
 						A38UFiltroPrecioMax = (int)(context.localUtil.CToN( cgiGet( edtUFiltroPrecioMax_Internalname), ",", "."));
-						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A38UFiltroPrecioMax", StringUtil.LTrim( StringUtil.Str( (decimal)(A38UFiltroPrecioMax), 9, 0)));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A38UFiltroPrecioMax", StringUtil.LTrim( StringUtil.Str( A38UFiltroPrecioMax, 9, 0)));
 					}
 					if ( ( context.localUtil.CToN( cgiGet( edtUFiltroVegetariano_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtUFiltroVegetariano_Internalname), ",", ".") > Convert.ToDecimal( 9 )) )
 					{
@@ -137,12 +137,12 @@ namespace GeneXus.Programs {
 						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "GX_FocusControl", GX_FocusControl);
 						wbErr = true;
 						A39UFiltroVegetariano = 0;
-						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A39UFiltroVegetariano", StringUtil.Str( (decimal)(A39UFiltroVegetariano), 1, 0));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A39UFiltroVegetariano", StringUtil.Str( A39UFiltroVegetariano, 1, 0));
 					}
 					else
 					{
 						A39UFiltroVegetariano = (short)(context.localUtil.CToN( cgiGet( edtUFiltroVegetariano_Internalname), ",", "."));
-						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A39UFiltroVegetariano", StringUtil.Str( (decimal)(A39UFiltroVegetariano), 1, 0));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A39UFiltroVegetariano", StringUtil.Str( A39UFiltroVegetariano, 1, 0));
 					}
 					if ( ( context.localUtil.CToN( cgiGet( edtUFiltroVegano_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtUFiltroVegano_Internalname), ",", ".") > Convert.ToDecimal( 9 )) )
 					{
@@ -152,12 +152,12 @@ namespace GeneXus.Programs {
 						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "GX_FocusControl", GX_FocusControl);
 						wbErr = true;
 						A40UFiltroVegano = 0;
-						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A40UFiltroVegano", StringUtil.Str( (decimal)(A40UFiltroVegano), 1, 0));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A40UFiltroVegano", StringUtil.Str( A40UFiltroVegano, 1, 0));
 					}
 					else
 					{
 						A40UFiltroVegano = (short)(context.localUtil.CToN( cgiGet( edtUFiltroVegano_Internalname), ",", "."));
-						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A40UFiltroVegano", StringUtil.Str( (decimal)(A40UFiltroVegano), 1, 0));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A40UFiltroVegano", StringUtil.Str( A40UFiltroVegano, 1, 0));
 					}
 					if ( ( context.localUtil.CToN( cgiGet( edtUFiltroDiabetico_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtUFiltroDiabetico_Internalname), ",", ".") > Convert.ToDecimal( 9 )) )
 					{
@@ -167,12 +167,12 @@ namespace GeneXus.Programs {
 						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "GX_FocusControl", GX_FocusControl);
 						wbErr = true;
 						A41UFiltroDiabetico = 0;
-						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A41UFiltroDiabetico", StringUtil.Str( (decimal)(A41UFiltroDiabetico), 1, 0));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A41UFiltroDiabetico", StringUtil.Str( A41UFiltroDiabetico, 1, 0));
 					}
 					else
 					{
 						A41UFiltroDiabetico = (short)(context.localUtil.CToN( cgiGet( edtUFiltroDiabetico_Internalname), ",", "."));
-						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A41UFiltroDiabetico", StringUtil.Str( (decimal)(A41UFiltroDiabetico), 1, 0));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A41UFiltroDiabetico", StringUtil.Str( A41UFiltroDiabetico, 1, 0));
 					}
 					if ( ( context.localUtil.CToN( cgiGet( edtUFiltroCeliaco_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtUFiltroCeliaco_Internalname), ",", ".") > Convert.ToDecimal( 9 )) )
 					{
@@ -182,12 +182,12 @@ namespace GeneXus.Programs {
 						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "GX_FocusControl", GX_FocusControl);
 						wbErr = true;
 						A42UFiltroCeliaco = 0;
-						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A42UFiltroCeliaco", StringUtil.Str( (decimal)(A42UFiltroCeliaco), 1, 0));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A42UFiltroCeliaco", StringUtil.Str( A42UFiltroCeliaco, 1, 0));
 					}
 					else
 					{
 						A42UFiltroCeliaco = (short)(context.localUtil.CToN( cgiGet( edtUFiltroCeliaco_Internalname), ",", "."));
-						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A42UFiltroCeliaco", StringUtil.Str( (decimal)(A42UFiltroCeliaco), 1, 0));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A42UFiltroCeliaco", StringUtil.Str( A42UFiltroCeliaco, 1, 0));
 					}
 					if ( ( context.localUtil.CToN( cgiGet( edtUFiltroCalorias_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtUFiltroCalorias_Internalname), ",", ".") > Convert.ToDecimal( 9 )) )
 					{
@@ -197,12 +197,12 @@ namespace GeneXus.Programs {
 						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "GX_FocusControl", GX_FocusControl);
 						wbErr = true;
 						A43UFiltroCalorias = 0;
-						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A43UFiltroCalorias", StringUtil.Str( (decimal)(A43UFiltroCalorias), 1, 0));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A43UFiltroCalorias", StringUtil.Str( A43UFiltroCalorias, 1, 0));
 					}
 					else
 					{
 						A43UFiltroCalorias = (short)(context.localUtil.CToN( cgiGet( edtUFiltroCalorias_Internalname), ",", "."));
-						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A43UFiltroCalorias", StringUtil.Str( (decimal)(A43UFiltroCalorias), 1, 0));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A43UFiltroCalorias", StringUtil.Str( A43UFiltroCalorias, 1, 0));
 					}
 					if ( ( context.localUtil.CToN( cgiGet( edtUFiltroCaloriasMin_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtUFiltroCaloriasMin_Internalname), ",", ".") > Convert.ToDecimal( 999999999 )) )
 					{
@@ -212,12 +212,12 @@ namespace GeneXus.Programs {
 						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "GX_FocusControl", GX_FocusControl);
 						wbErr = true;
 						A44UFiltroCaloriasMin = 0;
-						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A44UFiltroCaloriasMin", StringUtil.LTrim( StringUtil.Str( (decimal)(A44UFiltroCaloriasMin), 9, 0)));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A44UFiltroCaloriasMin", StringUtil.LTrim( StringUtil.Str( A44UFiltroCaloriasMin, 9, 0)));
 					}
 					else
 					{
 						A44UFiltroCaloriasMin = (int)(context.localUtil.CToN( cgiGet( edtUFiltroCaloriasMin_Internalname), ",", "."));
-						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A44UFiltroCaloriasMin", StringUtil.LTrim( StringUtil.Str( (decimal)(A44UFiltroCaloriasMin), 9, 0)));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A44UFiltroCaloriasMin", StringUtil.LTrim( StringUtil.Str( A44UFiltroCaloriasMin, 9, 0)));
 					}
 					if ( ( context.localUtil.CToN( cgiGet( edtUFiltroCaloriasMax_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtUFiltroCaloriasMax_Internalname), ",", ".") > Convert.ToDecimal( 999999999 )) )
 					{
@@ -227,12 +227,12 @@ namespace GeneXus.Programs {
 						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "GX_FocusControl", GX_FocusControl);
 						wbErr = true;
 						A45UFiltroCaloriasMax = 0;
-						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A45UFiltroCaloriasMax", StringUtil.LTrim( StringUtil.Str( (decimal)(A45UFiltroCaloriasMax), 9, 0)));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A45UFiltroCaloriasMax", StringUtil.LTrim( StringUtil.Str( A45UFiltroCaloriasMax, 9, 0)));
 					}
 					else
 					{
 						A45UFiltroCaloriasMax = (int)(context.localUtil.CToN( cgiGet( edtUFiltroCaloriasMax_Internalname), ",", "."));
-						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A45UFiltroCaloriasMax", StringUtil.LTrim( StringUtil.Str( (decimal)(A45UFiltroCaloriasMax), 9, 0)));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A45UFiltroCaloriasMax", StringUtil.LTrim( StringUtil.Str( A45UFiltroCaloriasMax, 9, 0)));
 					}
 					if ( ( context.localUtil.CToN( cgiGet( edtUFiltroMomentoDia_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtUFiltroMomentoDia_Internalname), ",", ".") > Convert.ToDecimal( 9 )) )
 					{
@@ -242,12 +242,12 @@ namespace GeneXus.Programs {
 						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "GX_FocusControl", GX_FocusControl);
 						wbErr = true;
 						A46UFiltroMomentoDia = 0;
-						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A46UFiltroMomentoDia", StringUtil.Str( (decimal)(A46UFiltroMomentoDia), 1, 0));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A46UFiltroMomentoDia", StringUtil.Str( A46UFiltroMomentoDia, 1, 0));
 					}
 					else
 					{
 						A46UFiltroMomentoDia = (short)(context.localUtil.CToN( cgiGet( edtUFiltroMomentoDia_Internalname), ",", "."));
-						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A46UFiltroMomentoDia", StringUtil.Str( (decimal)(A46UFiltroMomentoDia), 1, 0));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A46UFiltroMomentoDia", StringUtil.Str( A46UFiltroMomentoDia, 1, 0));
 					}
 					if ( ( context.localUtil.CToN( cgiGet( edtUFiltroMomentoDiaId_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtUFiltroMomentoDiaId_Internalname), ",", ".") > Convert.ToDecimal( 999999999 )) )
 					{
@@ -261,17 +261,17 @@ namespace GeneXus.Programs {
 						// value just below. An id of 0, whether typed or forced by a range error,
 						// ends up stored as null.
 						n47UFiltroMomentoDiaId = false;
-						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A47UFiltroMomentoDiaId", StringUtil.LTrim( StringUtil.Str( (decimal)(A47UFiltroMomentoDiaId), 9, 0)));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A47UFiltroMomentoDiaId", StringUtil.LTrim( StringUtil.Str( A47UFiltroMomentoDiaId, 9, 0)));
 					}
 					else
 					{
 						A47UFiltroMomentoDiaId = (int)(context.localUtil.CToN( cgiGet( edtUFiltroMomentoDiaId_Internalname), ",", "."));
 						n47UFiltroMomentoDiaId = false;
-						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A47UFiltroMomentoDiaId", StringUtil.LTrim( StringUtil.Str( (decimal)(A47UFiltroMomentoDiaId), 9, 0)));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A47UFiltroMomentoDiaId", StringUtil.LTrim( StringUtil.Str( A47UFiltroMomentoDiaId, 9, 0)));
 					}
 					// Zero means "no meal time chosen", so the foreign key is written as null
 					// rather than 0.
-					n47UFiltroMomentoDiaId = ((0==A47UFiltroMomentoDiaId) ? true : false);
+					n47UFiltroMomentoDiaId = (0==A47UFiltroMomentoDiaId);
 					if ( ( context.localUtil.CToN( cgiGet( edtUFiltroPuntuacion_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtUFiltroPuntuacion_Internalname), ",", ".") > Convert.ToDecimal( 9 )) )
 					{
 						GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "UFILTROPUNTUACION");
@@ -280,12 +280,12 @@ namespace GeneXus.Programs {
 						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "GX_FocusControl", GX_FocusControl);
 						wbErr = true;
 						A48UFiltroPuntuacion = 0;
-						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A48UFiltroPuntuacion", StringUtil.Str( (decimal)(A48UFiltroPuntuacion), 1, 0));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A48UFiltroPuntuacion", StringUtil.Str( A48UFiltroPuntuacion, 1, 0));
 					}
 					else
 					{
 						A48UFiltroPuntuacion = (short)(context.localUtil.CToN( cgiGet( edtUFiltroPuntuacion_Internalname), ",", "."));
-						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A48UFiltroPuntuacion", StringUtil.Str( (decimal)(A48UFiltroPuntuacion), 1, 0));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A48UFiltroPuntuacion", StringUtil.Str( A48UFiltroPuntuacion, 1, 0));
 					}
 					if ( ( context.localUtil.CToN( cgiGet( edtUFiltroPuntuacionMin_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtUFiltroPuntuacionMin_Internalname), ",", ".") > Convert.ToDecimal( 999999999 )) )
 					{
@@ -295,12 +295,12 @@ namespace GeneXus.Programs {
 						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "GX_FocusControl", GX_FocusControl);
 						wbErr = true;
 						A49UFiltroPuntuacionMin = 0;
-						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A49UFiltroPuntuacionMin", StringUtil.LTrim( StringUtil.Str( (decimal)(A49UFiltroPuntuacionMin), 9, 0)));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A49UFiltroPuntuacionMin", StringUtil.LTrim( StringUtil.Str( A49UFiltroPuntuacionMin, 9, 0)));
 					}
 					else
 					{
 						A49UFiltroPuntuacionMin = (int)(context.localUtil.CToN( cgiGet( edtUFiltroPuntuacionMin_Internalname), ",", "."));
-						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A49UFiltroPuntuacionMin", StringUtil.LTrim( StringUtil.Str( (decimal)(A49UFiltroPuntuacionMin), 9, 0)));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A49UFiltroPuntuacionMin", StringUtil.LTrim( StringUtil.Str( A49UFiltroPuntuacionMin, 9, 0)));
 					}
 					if ( ( context.localUtil.CToN( cgiGet( edtUFiltroPuntuacionMax_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtUFiltroPuntuacionMax_Internalname), ",", ".") > Convert.ToDecimal( 999999999 )) )
 					{
@@ -310,12 +310,12 @@ namespace GeneXus.Programs {
 						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "GX_FocusControl", GX_FocusControl);
 						wbErr = true;
 						A50UFiltroPuntuacionMax = 0;
-						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A50UFiltroPuntuacionMax", StringUtil.LTrim( StringUtil.Str( (decimal)(A50UFiltroPuntuacionMax), 9, 0)));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A50UFiltroPuntuacionMax", StringUtil.LTrim( StringUtil.Str( A50UFiltroPuntuacionMax, 9, 0)));
 					}
 					else
 					{
 						A50UFiltroPuntuacionMax = (int)(context.localUtil.CToN( cgiGet( edtUFiltroPuntuacionMax_Internalname), ",", "."));
-						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A50UFiltroPuntuacionMax", StringUtil.LTrim( StringUtil.Str( (decimal)(A50UFiltroPuntuacionMax), 9, 0)));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A50UFiltroPuntuacionMax", StringUtil.LTrim( StringUtil.Str( A50UFiltroPuntuacionMax, 9, 0)));
 					}
 					if ( ( context.localUtil.CToN( cgiGet( edtUFiltroEstacion_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtUFiltroEstacion_Internalname), ",", ".") > Convert.ToDecimal( 9 )) )
 					{
@@ -325,12 +325,12 @@ namespace GeneXus.Programs {
 						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "GX_FocusControl", GX_FocusControl);
 						wbErr = true;
 						A51UFiltroEstacion = 0;
-						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A51UFiltroEstacion", StringUtil.Str( (decimal)(A51UFiltroEstacion), 1, 0));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A51UFiltroEstacion", StringUtil.Str( A51UFiltroEstacion, 1, 0));
 					}
 					else
 					{
 						A51UFiltroEstacion = (short)(context.localUtil.CToN( cgiGet( edtUFiltroEstacion_Internalname), ",", "."));
-						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A51UFiltroEstacion", StringUtil.Str( (decimal)(A51UFiltroEstacion), 1, 0));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A51UFiltroEstacion", StringUtil.Str( A51UFiltroEstacion, 1, 0));
 					}
 					if ( ( context.localUtil.CToN( cgiGet( edtUFiltroEstacionId_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtUFiltroEstacionId_Internalname), ",", ".") > Convert.ToDecimal( 999999999 )) )
 					{
@@ -341,16 +341,16 @@ namespace GeneXus.Programs {
 						wbErr = true;
 						A52UFiltroEstacionId = 0;
 						n52UFiltroEstacionId = false;
-						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A52UFiltroEstacionId", StringUtil.LTrim( StringUtil.Str( (decimal)(A52UFiltroEstacionId), 9, 0)));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A52UFiltroEstacionId", StringUtil.LTrim( StringUtil.Str( A52UFiltroEstacionId, 9, 0)));
 					}
 					else
 					{
 						A52UFiltroEstacionId = (int)(context.localUtil.CToN( cgiGet( edtUFiltroEstacionId_Internalname), ",", "."));
 						n52UFiltroEstacionId = false;
-						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A52UFiltroEstacionId", StringUtil.LTrim( StringUtil.Str( (decimal)(A52UFiltroEstacionId), 9, 0)));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A52UFiltroEstacionId", StringUtil.LTrim( StringUtil.Str( A52UFiltroEstacionId, 9, 0)));
 					}
 					// Zero means "no season chosen", so the season id is stored as null.
-					n52UFiltroEstacionId = ((0==A52UFiltroEstacionId) ? true : false);
+					n52UFiltroEstacionId = (0==A52UFiltroEstacionId);
 					if ( ( context.localUtil.CToN( cgiGet( edtUFiltroDificultad_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtUFiltroDificultad_Internalname), ",", ".") > Convert.ToDecimal( 9 )) )
 					{
 						GX_msglist.addItem(context.GetMessage( "GXM_badnum", ""), 1, "UFILTRODIFICULTAD");
@@ -359,12 +359,12 @@ namespace GeneXus.Programs {
 						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "GX_FocusControl", GX_FocusControl);
 						wbErr = true;
 						A53UFiltroDificultad = 0;
-						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A53UFiltroDificultad", StringUtil.Str( (decimal)(A53UFiltroDificultad), 1, 0));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A53UFiltroDificultad", StringUtil.Str( A53UFiltroDificultad, 1, 0));
 					}
 					else
 					{
 						A53UFiltroDificultad = (short)(context.localUtil.CToN( cgiGet( edtUFiltroDificultad_Internalname), ",", "."));
-						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A53UFiltroDificultad", StringUtil.Str( (decimal)(A53UFiltroDificultad), 1, 0));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A53UFiltroDificultad", StringUtil.Str( A53UFiltroDificultad, 1, 0));
 					}
 					if ( ( context.localUtil.CToN( cgiGet( edtUFiltroDificultadMin_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtUFiltroDificultadMin_Internalname), ",", ".") > Convert.ToDecimal( 999999999 )) )
 					{
@@ -374,12 +374,12 @@ namespace GeneXus.Programs {
 						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "GX_FocusControl", GX_FocusControl);
 						wbErr = true;
 						A54UFiltroDificultadMin = 0;
-						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A54UFiltroDificultadMin", StringUtil.LTrim( StringUtil.Str( (decimal)(A54UFiltroDificultadMin), 9, 0)));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A54UFiltroDificultadMin", StringUtil.LTrim( StringUtil.Str( A54UFiltroDificultadMin, 9, 0)));
 					}
 					else
 					{
 						A54UFiltroDificultadMin = (int)(context.localUtil.CToN( cgiGet( edtUFiltroDificultadMin_Internalname), ",", "."));
-						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A54UFiltroDificultadMin", StringUtil.LTrim( StringUtil.Str( (decimal)(A54UFiltroDificultadMin), 9, 0)));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A54UFiltroDificultadMin", StringUtil.LTrim( StringUtil.Str( A54UFiltroDificultadMin, 9, 0)));
 					}
 					if ( ( context.localUtil.CToN( cgiGet( edtUFiltroDificultadMax_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtUFiltroDificultadMax_Internalname), ",", ".") > Convert.ToDecimal( 999999999 )) )
 					{
@@ -389,12 +389,12 @@ namespace GeneXus.Programs {
 						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "GX_FocusControl", GX_FocusControl);
 						wbErr = true;
 						A55UFiltroDificultadMax = 0;
-						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A55UFiltroDificultadMax", StringUtil.LTrim( StringUtil.Str( (decimal)(A55UFiltroDificultadMax), 9, 0)));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A55UFiltroDificultadMax", StringUtil.LTrim( StringUtil.Str( A55UFiltroDificultadMax, 9, 0)));
 					}
 					else
 					{
 						A55UFiltroDificultadMax = (int)(context.localUtil.CToN( cgiGet( edtUFiltroDificultadMax_Internalname), ",", "."));
-						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A55UFiltroDificultadMax", StringUtil.LTrim( StringUtil.Str( (decimal)(A55UFiltroDificultadMax), 9, 0)));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A55UFiltroDificultadMax", StringUtil.LTrim( StringUtil.Str( A55UFiltroDificultadMax, 9, 0)));
 					}
 					if ( ( context.localUtil.CToN( cgiGet( edtUFiltroCantPlatos_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtUFiltroCantPlatos_Internalname), ",", ".") > Convert.ToDecimal( 9 )) )
 					{
@@ -404,12 +404,12 @@ namespace GeneXus.Programs {
 						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "GX_FocusControl", GX_FocusControl);
 						wbErr = true;
 						A56UFiltroCantPlatos = 0;
-						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A56UFiltroCantPlatos", StringUtil.Str( (decimal)(A56UFiltroCantPlatos), 1, 0));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A56UFiltroCantPlatos", StringUtil.Str( A56UFiltroCantPlatos, 1, 0));
 					}
 					else
 					{
 						A56UFiltroCantPlatos = (short)(context.localUtil.CToN( cgiGet( edtUFiltroCantPlatos_Internalname), ",", "."));
-						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A56UFiltroCantPlatos", StringUtil.Str( (decimal)(A56UFiltroCantPlatos), 1, 0));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A56UFiltroCantPlatos", StringUtil.Str( A56UFiltroCantPlatos, 1, 0));
 					}
 					if ( ( context.localUtil.CToN( cgiGet( edtUFiltroCantPlatosMin_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtUFiltroCantPlatosMin_Internalname), ",", ".") > Convert.ToDecimal( 999999999 )) )
 					{
@@ -419,12 +419,12 @@ namespace GeneXus.Programs {
 						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "GX_FocusControl", GX_FocusControl);
 						wbErr = true;
 						A57UFiltroCantPlatosMin = 0;
-						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A57UFiltroCantPlatosMin", StringUtil.LTrim( StringUtil.Str( (decimal)(A57UFiltroCantPlatosMin), 9, 0)));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A57UFiltroCantPlatosMin", StringUtil.LTrim( StringUtil.Str( A57UFiltroCantPlatosMin, 9, 0)));
 					}
 					else
 					{
 						A57UFiltroCantPlatosMin = (int)(context.localUtil.CToN( cgiGet( edtUFiltroCantPlatosMin_Internalname), ",", "."));
-						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A57UFiltroCantPlatosMin", StringUtil.LTrim( StringUtil.Str( (decimal)(A57UFiltroCantPlatosMin), 9, 0)));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A57UFiltroCantPlatosMin", StringUtil.LTrim( StringUtil.Str( A57UFiltroCantPlatosMin, 9, 0)));
 					}
 					if ( ( context.localUtil.CToN( cgiGet( edtUFiltroCantPlatosMax_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtUFiltroCantPlatosMax_Internalname), ",", ".") > Convert.ToDecimal( 999999999 )) )
 					{
@@ -434,12 +434,12 @@ namespace GeneXus.Programs {
 						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "GX_FocusControl", GX_FocusControl);
 						wbErr = true;
 						A58UFiltroCantPlatosMax = 0;
-						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A58UFiltroCantPlatosMax", StringUtil.LTrim( StringUtil.Str( (decimal)(A58UFiltroCantPlatosMax), 9, 0)));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A58UFiltroCantPlatosMax", StringUtil.LTrim( StringUtil.Str( A58UFiltroCantPlatosMax, 9, 0)));
 					}
 					else
 					{
 						A58UFiltroCantPlatosMax = (int)(context.localUtil.CToN( cgiGet( edtUFiltroCantPlatosMax_Internalname), ",", "."));
-						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A58UFiltroCantPlatosMax", StringUtil.LTrim( StringUtil.Str( (decimal)(A58UFiltroCantPlatosMax), 9, 0)));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A58UFiltroCantPlatosMax", StringUtil.LTrim( StringUtil.Str( A58UFiltroCantPlatosMax, 9, 0)));
 					}
 					if ( ( context.localUtil.CToN( cgiGet( edtUFiltroTiempoPreparacion_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtUFiltroTiempoPreparacion_Internalname), ",", ".") > Convert.ToDecimal( 9 )) )
 					{
@@ -449,12 +449,12 @@ namespace GeneXus.Programs {
 						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "GX_FocusControl", GX_FocusControl);
 						wbErr = true;
 						A59UFiltroTiempoPreparacion = 0;
-						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A59UFiltroTiempoPreparacion", StringUtil.Str( (decimal)(A59UFiltroTiempoPreparacion), 1, 0));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A59UFiltroTiempoPreparacion", StringUtil.Str( A59UFiltroTiempoPreparacion, 1, 0));
 					}
 					else
 					{
 						A59UFiltroTiempoPreparacion = (short)(context.localUtil.CToN( cgiGet( edtUFiltroTiempoPreparacion_Internalname), ",", "."));
-						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A59UFiltroTiempoPreparacion", StringUtil.Str( (decimal)(A59UFiltroTiempoPreparacion), 1, 0));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A59UFiltroTiempoPreparacion", StringUtil.Str( A59UFiltroTiempoPreparacion, 1, 0));
 					}
 					if ( ( context.localUtil.CToN( cgiGet( edtUFiltroTiempoPreparacionMin_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtUFiltroTiempoPreparacionMin_Internalname), ",", ".") > Convert.ToDecimal( 999999999 )) )
 					{
@@ -464,12 +464,12 @@ namespace GeneXus.Programs {
 						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "GX_FocusControl", GX_FocusControl);
 						wbErr = true;
 						A60UFiltroTiempoPreparacionMin = 0;
-						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A60UFiltroTiempoPreparacionMin", StringUtil.LTrim( StringUtil.Str( (decimal)(A60UFiltroTiempoPreparacionMin), 9, 0)));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A60UFiltroTiempoPreparacionMin", StringUtil.LTrim( StringUtil.Str( A60UFiltroTiempoPreparacionMin, 9, 0)));
 					}
 					else
 					{
 						A60UFiltroTiempoPreparacionMin = (int)(context.localUtil.CToN( cgiGet( edtUFiltroTiempoPreparacionMin_Internalname), ",", "."));
-						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A60UFiltroTiempoPreparacionMin", StringUtil.LTrim( StringUtil.Str( (decimal)(A60UFiltroTiempoPreparacionMin), 9, 0)));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A60UFiltroTiempoPreparacionMin", StringUtil.LTrim( StringUtil.Str( A60UFiltroTiempoPreparacionMin, 9, 0)));
 					}
 					if ( ( context.localUtil.CToN( cgiGet( edtUFiltroTiempoPreparacionMax_Internalname), ",", ".") < Convert.ToDecimal( 0 )) || ( context.localUtil.CToN( cgiGet( edtUFiltroTiempoPreparacionMax_Internalname), ",", ".") > Convert.ToDecimal( 999999999 )) )
 					{
@@ -479,12 +479,12 @@ namespace GeneXus.Programs {
 						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "GX_FocusControl", GX_FocusControl);
 						wbErr = true;
 						A61UFiltroTiempoPreparacionMax = 0;
-						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A61UFiltroTiempoPreparacionMax", StringUtil.LTrim( StringUtil.Str( (decimal)(A61UFiltroTiempoPreparacionMax), 9, 0)));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A61UFiltroTiempoPreparacionMax", StringUtil.LTrim( StringUtil.Str( A61UFiltroTiempoPreparacionMax, 9, 0)));
 					}
 					else
 					{
 						A61UFiltroTiempoPreparacionMax = (int)(context.localUtil.CToN( cgiGet( edtUFiltroTiempoPreparacionMax_Internalname), ",", "."));
-						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A61UFiltroTiempoPreparacionMax", StringUtil.LTrim( StringUtil.Str( (decimal)(A61UFiltroTiempoPreparacionMax), 9, 0)));
+						context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A61UFiltroTiempoPreparacionMax", StringUtil.LTrim( StringUtil.Str( A61UFiltroTiempoPreparacionMax, 9, 0)));
 					}
 					/* Read saved values. */
 					Z4Perfiles_Email = cgiGet( "Z4Perfiles_Email");
@@ -508,7 +508,7 @@ namespace GeneXus.Programs {
 					// This repeats the null rule from the field read: an id of 0 means null. It is
 					// recomputed from the A value, not from Z47, so the null flag always follows
 					// the posted value.
-					n47UFiltroMomentoDiaId = ((0==A47UFiltroMomentoDiaId) ? true : false);
+					n47UFiltroMomentoDiaId = (0==A47UFiltroMomentoDiaId);
 					Z48UFiltroPuntuacion = (short)(context.localUtil.CToN( cgiGet( "Z48UFiltroPuntuacion"), ",", "."));
 					Z49UFiltroPuntuacionMin = (int)(context.localUtil.CToN( cgiGet( "Z49UFiltroPuntuacionMin"), ",", "."));
 					Z50UFiltroPuntuacionMax = (int)(context.localUtil.CToN( cgiGet( "Z50UFiltroPuntuacionMax"), ",", "."));
@@ -516,7 +516,7 @@ namespace GeneXus.Programs {
 					Z52UFiltroEstacionId = (int)(context.localUtil.CToN( cgiGet( "Z52UFiltroEstacionId"), ",", "."));
 					// This is the same rule for the season id: the flag tracks A52, and 0 is
 					// stored as null.
-					n52UFiltroEstacionId = ((0==A52UFiltroEstacionId) ? true : false);
+					n52UFiltroEstacionId = (0==A52UFiltroEstacionId);
 					Z53UFiltroDificultad = (short)(context.localUtil.CToN( cgiGet( "Z53UFiltroDificultad"), ",", "."));
 					Z54UFiltroDificultadMin = (int)(context.localUtil.CToN( cgiGet( "Z54UFiltroDificultadMin"), ",", "."));
 					Z55UFiltroDificultadMax = (int)(context.localUtil.CToN( cgiGet( "Z55UFiltroDificultadMax"), ",", "."));
@@ -552,7 +552,7 @@ namespace GeneXus.Programs {
 						GXCCtlgxBlob = "PERFILES_FOTO_gxBlob";
 						A31Perfiles_Foto = cgiGet( GXCCtlgxBlob);
 						n31Perfiles_Foto = false;
-						n31Perfiles_Foto = (String.IsNullOrEmpty(StringUtil.RTrim( A31Perfiles_Foto)) ? true : false);
+						n31Perfiles_Foto = String.IsNullOrEmpty(StringUtil.RTrim( A31Perfiles_Foto));
 					}
 					// The hash check needs the key from the session cookie, decrypted with the
 					// server key. If the cookie is missing or altered, the key differs and the
@@ -785,33 +785,33 @@ namespace GeneXus.Programs {
 			GxWebStd.gx_single_line_edit( context, edtUNombreUsuario_Internalname, "Nombre de usuario", A32UNombreUsuario, edtUNombreUsuario_Enabled) ;
 			GxWebStd.gx_single_line_edit( context, edtPerfiles_Nombre_Internalname, "Nombre", A33Perfiles_Nombre, edtPerfiles_Nombre_Enabled) ;
 			GxWebStd.gx_single_line_edit( context, edtUApellido_Internalname, "Apellido", A34UApellido, edtUApellido_Enabled) ;
-			GxWebStd.gx_single_line_edit( context, edtUFiltroAutomatico_Internalname, "Filtro automático", StringUtil.Str( (decimal)(A35UFiltroAutomatico), 1, 0), edtUFiltroAutomatico_Enabled) ;
-			GxWebStd.gx_single_line_edit( context, edtUFiltroPrecio_Internalname, "Filtro de precio", StringUtil.Str( (decimal)(A36UFiltroPrecio), 1, 0), edtUFiltroPrecio_Enabled) ;
-			GxWebStd.gx_single_line_edit( context, edtUFiltroPrecioMin_Internalname, "Precio mínimo", StringUtil.LTrim( StringUtil.Str( (decimal)(A37UFiltroPrecioMin), 9, 0)), edtUFiltroPrecioMin_Enabled) ;
-			GxWebStd.gx_single_line_edit( context, edtUFiltroPrecioMax_Internalname, "Precio máximo", StringUtil.LTrim( StringUtil.Str( (decimal)(A38UFiltroPrecioMax), 9, 0)), edtUFiltroPrecioMax_Enabled) ;
-			GxWebStd.gx_single_line_edit( context, edtUFiltroVegetariano_Internalname, "Vegetariano", StringUtil.Str( (decimal)(A39UFiltroVegetariano), 1, 0), edtUFiltroVegetariano_Enabled) ;
-			GxWebStd.gx_single_line_edit( context, edtUFiltroVegano_Internalname, "Vegano", StringUtil.Str( (decimal)(A40UFiltroVegano), 1, 0), edtUFiltroVegano_Enabled) ;
-			GxWebStd.gx_single_line_edit( context, edtUFiltroDiabetico_Internalname, "Diabético", StringUtil.Str( (decimal)(A41UFiltroDiabetico), 1, 0), edtUFiltroDiabetico_Enabled) ;
-			GxWebStd.gx_single_line_edit( context, edtUFiltroCeliaco_Internalname, "Celíaco", StringUtil.Str( (decimal)(A42UFiltroCeliaco), 1, 0), edtUFiltroCeliaco_Enabled) ;
-			GxWebStd.gx_single_line_edit( context, edtUFiltroCalorias_Internalname, "Filtro de calorías", StringUtil.Str( (decimal)(A43UFiltroCalorias), 1, 0), edtUFiltroCalorias_Enabled) ;
-			GxWebStd.gx_single_line_edit( context, edtUFiltroCaloriasMin_Internalname, "Calorías mínimas", StringUtil.LTrim( StringUtil.Str( (decimal)(A44UFiltroCaloriasMin), 9, 0)), edtUFiltroCaloriasMin_Enabled) ;
-			GxWebStd.gx_single_line_edit( context, edtUFiltroCaloriasMax_Internalname, "Calorías máximas", StringUtil.LTrim( StringUtil.Str( (decimal)(A45UFiltroCaloriasMax), 9, 0)), edtUFiltroCaloriasMax_Enabled) ;
-			GxWebStd.gx_single_line_edit( context, edtUFiltroMomentoDia_Internalname, "Filtro de momento del día", StringUtil.Str( (decimal)(A46UFiltroMomentoDia), 1, 0), edtUFiltroMomentoDia_Enabled) ;
-			GxWebStd.gx_single_line_edit( context, edtUFiltroMomentoDiaId_Internalname, "Momento del día", StringUtil.LTrim( StringUtil.Str( (decimal)(A47UFiltroMomentoDiaId), 9, 0)), edtUFiltroMomentoDiaId_Enabled) ;
-			GxWebStd.gx_single_line_edit( context, edtUFiltroPuntuacion_Internalname, "Filtro de puntuación", StringUtil.Str( (decimal)(A48UFiltroPuntuacion), 1, 0), edtUFiltroPuntuacion_Enabled) ;
-			GxWebStd.gx_single_line_edit( context, edtUFiltroPuntuacionMin_Internalname, "Puntuación mínima", StringUtil.LTrim( StringUtil.Str( (decimal)(A49UFiltroPuntuacionMin), 9, 0)), edtUFiltroPuntuacionMin_Enabled) ;
-			GxWebStd.gx_single_line_edit( context, edtUFiltroPuntuacionMax_Internalname, "Puntuación máxima", StringUtil.LTrim( StringUtil.Str( (decimal)(A50UFiltroPuntuacionMax), 9, 0)), edtUFiltroPuntuacionMax_Enabled) ;
-			GxWebStd.gx_single_line_edit( context, edtUFiltroEstacion_Internalname, "Filtro de estación", StringUtil.Str( (decimal)(A51UFiltroEstacion), 1, 0), edtUFiltroEstacion_Enabled) ;
-			GxWebStd.gx_single_line_edit( context, edtUFiltroEstacionId_Internalname, "Estación", StringUtil.LTrim( StringUtil.Str( (decimal)(A52UFiltroEstacionId), 9, 0)), edtUFiltroEstacionId_Enabled) ;
-			GxWebStd.gx_single_line_edit( context, edtUFiltroDificultad_Internalname, "Filtro de dificultad", StringUtil.Str( (decimal)(A53UFiltroDificultad), 1, 0), edtUFiltroDificultad_Enabled) ;
-			GxWebStd.gx_single_line_edit( context, edtUFiltroDificultadMin_Internalname, "Dificultad mínima", StringUtil.LTrim( StringUtil.Str( (decimal)(A54UFiltroDificultadMin), 9, 0)), edtUFiltroDificultadMin_Enabled) ;
-			GxWebStd.gx_single_line_edit( context, edtUFiltroDificultadMax_Internalname, "Dificultad máxima", StringUtil.LTrim( StringUtil.Str( (decimal)(A55UFiltroDificultadMax), 9, 0)), edtUFiltroDificultadMax_Enabled) ;
-			GxWebStd.gx_single_line_edit( context, edtUFiltroCantPlatos_Internalname, "Filtro de cantidad de platos", StringUtil.Str( (decimal)(A56UFiltroCantPlatos), 1, 0), edtUFiltroCantPlatos_Enabled) ;
-			GxWebStd.gx_single_line_edit( context, edtUFiltroCantPlatosMin_Internalname, "Platos mínimos", StringUtil.LTrim( StringUtil.Str( (decimal)(A57UFiltroCantPlatosMin), 9, 0)), edtUFiltroCantPlatosMin_Enabled) ;
-			GxWebStd.gx_single_line_edit( context, edtUFiltroCantPlatosMax_Internalname, "Platos máximos", StringUtil.LTrim( StringUtil.Str( (decimal)(A58UFiltroCantPlatosMax), 9, 0)), edtUFiltroCantPlatosMax_Enabled) ;
-			GxWebStd.gx_single_line_edit( context, edtUFiltroTiempoPreparacion_Internalname, "Filtro de tiempo de preparación", StringUtil.Str( (decimal)(A59UFiltroTiempoPreparacion), 1, 0), edtUFiltroTiempoPreparacion_Enabled) ;
-			GxWebStd.gx_single_line_edit( context, edtUFiltroTiempoPreparacionMin_Internalname, "Tiempo de preparación mínimo", StringUtil.LTrim( StringUtil.Str( (decimal)(A60UFiltroTiempoPreparacionMin), 9, 0)), edtUFiltroTiempoPreparacionMin_Enabled) ;
-			GxWebStd.gx_single_line_edit( context, edtUFiltroTiempoPreparacionMax_Internalname, "Tiempo de preparación máximo", StringUtil.LTrim( StringUtil.Str( (decimal)(A61UFiltroTiempoPreparacionMax), 9, 0)), edtUFiltroTiempoPreparacionMax_Enabled) ;
+			GxWebStd.gx_single_line_edit( context, edtUFiltroAutomatico_Internalname, "Filtro automático", StringUtil.Str( A35UFiltroAutomatico, 1, 0), edtUFiltroAutomatico_Enabled) ;
+			GxWebStd.gx_single_line_edit( context, edtUFiltroPrecio_Internalname, "Filtro de precio", StringUtil.Str( A36UFiltroPrecio, 1, 0), edtUFiltroPrecio_Enabled) ;
+			GxWebStd.gx_single_line_edit( context, edtUFiltroPrecioMin_Internalname, "Precio mínimo", StringUtil.LTrim( StringUtil.Str( A37UFiltroPrecioMin, 9, 0)), edtUFiltroPrecioMin_Enabled) ;
+			GxWebStd.gx_single_line_edit( context, edtUFiltroPrecioMax_Internalname, "Precio máximo", StringUtil.LTrim( StringUtil.Str( A38UFiltroPrecioMax, 9, 0)), edtUFiltroPrecioMax_Enabled) ;
+			GxWebStd.gx_single_line_edit( context, edtUFiltroVegetariano_Internalname, "Vegetariano", StringUtil.Str( A39UFiltroVegetariano, 1, 0), edtUFiltroVegetariano_Enabled) ;
+			GxWebStd.gx_single_line_edit( context, edtUFiltroVegano_Internalname, "Vegano", StringUtil.Str( A40UFiltroVegano, 1, 0), edtUFiltroVegano_Enabled) ;
+			GxWebStd.gx_single_line_edit( context, edtUFiltroDiabetico_Internalname, "Diabético", StringUtil.Str( A41UFiltroDiabetico, 1, 0), edtUFiltroDiabetico_Enabled) ;
+			GxWebStd.gx_single_line_edit( context, edtUFiltroCeliaco_Internalname, "Celíaco", StringUtil.Str( A42UFiltroCeliaco, 1, 0), edtUFiltroCeliaco_Enabled) ;
+			GxWebStd.gx_single_line_edit( context, edtUFiltroCalorias_Internalname, "Filtro de calorías", StringUtil.Str( A43UFiltroCalorias, 1, 0), edtUFiltroCalorias_Enabled) ;
+			GxWebStd.gx_single_line_edit( context, edtUFiltroCaloriasMin_Internalname, "Calorías mínimas", StringUtil.LTrim( StringUtil.Str( A44UFiltroCaloriasMin, 9, 0)), edtUFiltroCaloriasMin_Enabled) ;
+			GxWebStd.gx_single_line_edit( context, edtUFiltroCaloriasMax_Internalname, "Calorías máximas", StringUtil.LTrim( StringUtil.Str( A45UFiltroCaloriasMax, 9, 0)), edtUFiltroCaloriasMax_Enabled) ;
+			GxWebStd.gx_single_line_edit( context, edtUFiltroMomentoDia_Internalname, "Filtro de momento del día", StringUtil.Str( A46UFiltroMomentoDia, 1, 0), edtUFiltroMomentoDia_Enabled) ;
+			GxWebStd.gx_single_line_edit( context, edtUFiltroMomentoDiaId_Internalname, "Momento del día", StringUtil.LTrim( StringUtil.Str( A47UFiltroMomentoDiaId, 9, 0)), edtUFiltroMomentoDiaId_Enabled) ;
+			GxWebStd.gx_single_line_edit( context, edtUFiltroPuntuacion_Internalname, "Filtro de puntuación", StringUtil.Str( A48UFiltroPuntuacion, 1, 0), edtUFiltroPuntuacion_Enabled) ;
+			GxWebStd.gx_single_line_edit( context, edtUFiltroPuntuacionMin_Internalname, "Puntuación mínima", StringUtil.LTrim( StringUtil.Str( A49UFiltroPuntuacionMin, 9, 0)), edtUFiltroPuntuacionMin_Enabled) ;
+			GxWebStd.gx_single_line_edit( context, edtUFiltroPuntuacionMax_Internalname, "Puntuación máxima", StringUtil.LTrim( StringUtil.Str( A50UFiltroPuntuacionMax, 9, 0)), edtUFiltroPuntuacionMax_Enabled) ;
+			GxWebStd.gx_single_line_edit( context, edtUFiltroEstacion_Internalname, "Filtro de estación", StringUtil.Str( A51UFiltroEstacion, 1, 0), edtUFiltroEstacion_Enabled) ;
+			GxWebStd.gx_single_line_edit( context, edtUFiltroEstacionId_Internalname, "Estación", StringUtil.LTrim( StringUtil.Str( A52UFiltroEstacionId, 9, 0)), edtUFiltroEstacionId_Enabled) ;
+			GxWebStd.gx_single_line_edit( context, edtUFiltroDificultad_Internalname, "Filtro de dificultad", StringUtil.Str( A53UFiltroDificultad, 1, 0), edtUFiltroDificultad_Enabled) ;
+			GxWebStd.gx_single_line_edit( context, edtUFiltroDificultadMin_Internalname, "Dificultad mínima", StringUtil.LTrim( StringUtil.Str( A54UFiltroDificultadMin, 9, 0)), edtUFiltroDificultadMin_Enabled) ;
+			GxWebStd.gx_single_line_edit( context, edtUFiltroDificultadMax_Internalname, "Dificultad máxima", StringUtil.LTrim( StringUtil.Str( A55UFiltroDificultadMax, 9, 0)), edtUFiltroDificultadMax_Enabled) ;
+			GxWebStd.gx_single_line_edit( context, edtUFiltroCantPlatos_Internalname, "Filtro de cantidad de platos", StringUtil.Str( A56UFiltroCantPlatos, 1, 0), edtUFiltroCantPlatos_Enabled) ;
+			GxWebStd.gx_single_line_edit( context, edtUFiltroCantPlatosMin_Internalname, "Platos mínimos", StringUtil.LTrim( StringUtil.Str( A57UFiltroCantPlatosMin, 9, 0)), edtUFiltroCantPlatosMin_Enabled) ;
+			GxWebStd.gx_single_line_edit( context, edtUFiltroCantPlatosMax_Internalname, "Platos máximos", StringUtil.LTrim( StringUtil.Str( A58UFiltroCantPlatosMax, 9, 0)), edtUFiltroCantPlatosMax_Enabled) ;
+			GxWebStd.gx_single_line_edit( context, edtUFiltroTiempoPreparacion_Internalname, "Filtro de tiempo de preparación", StringUtil.Str( A59UFiltroTiempoPreparacion, 1, 0), edtUFiltroTiempoPreparacion_Enabled) ;
+			GxWebStd.gx_single_line_edit( context, edtUFiltroTiempoPreparacionMin_Internalname, "Tiempo de preparación mínimo", StringUtil.LTrim( StringUtil.Str( A60UFiltroTiempoPreparacionMin, 9, 0)), edtUFiltroTiempoPreparacionMin_Enabled) ;
+			GxWebStd.gx_single_line_edit( context, edtUFiltroTiempoPreparacionMax_Internalname, "Tiempo de preparación máximo", StringUtil.LTrim( StringUtil.Str( A61UFiltroTiempoPreparacionMax, 9, 0)), edtUFiltroTiempoPreparacionMax_Enabled) ;
 			context.WriteHtmlText( "</div>") ;
 			GxWebStd.gx_button_ctrl( context, bttBtn_enter_Internalname, "Confirmar", "EENTER.", bttBtn_enter_Visible, bttBtn_enter_Enabled) ;
 			GxWebStd.gx_button_ctrl( context, bttBtn_cancel_Internalname, "Cancelar", "", bttBtn_cancel_Visible, 1) ;
@@ -827,35 +827,35 @@ namespace GeneXus.Programs {
 		protected void SendCloseFormHiddens( )
 		{
 			GxWebStd.gx_hidden_field( context, "Z4Perfiles_Email", Z4Perfiles_Email);
-			GxWebStd.gx_hidden_field( context, "Z35UFiltroAutomatico", StringUtil.Str( (decimal)(Z35UFiltroAutomatico), 1, 0));
-			GxWebStd.gx_hidden_field( context, "Z36UFiltroPrecio", StringUtil.Str( (decimal)(Z36UFiltroPrecio), 1, 0));
-			GxWebStd.gx_hidden_field( context, "Z37UFiltroPrecioMin", StringUtil.LTrim( StringUtil.Str( (decimal)(Z37UFiltroPrecioMin), 9, 0)));
-			GxWebStd.gx_hidden_field( context, "Z38UFiltroPrecioMax", StringUtil.LTrim( StringUtil.Str( (decimal)(Z38UFiltroPrecioMax), 9, 0)));
-			GxWebStd.gx_hidden_field( context, "Z39UFiltroVegetariano", StringUtil.Str( (decimal)(Z39UFiltroVegetariano), 1, 0));
-			GxWebStd.gx_hidden_field( context, "Z40UFiltroVegano", StringUtil.Str( (decimal)(Z40UFiltroVegano), 1, 0));
-			GxWebStd.gx_hidden_field( context, "Z41UFiltroDiabetico", StringUtil.Str( (decimal)(Z41UFiltroDiabetico), 1, 0));
-			GxWebStd.gx_hidden_field( context, "Z42UFiltroCeliaco", StringUtil.Str( (decimal)(Z42UFiltroCeliaco), 1, 0));
-			GxWebStd.gx_hidden_field( context, "Z43UFiltroCalorias", StringUtil.Str( (decimal)(Z43UFiltroCalorias), 1, 0));
-			GxWebStd.gx_hidden_field( context, "Z44UFiltroCaloriasMin", StringUtil.LTrim( StringUtil.Str( (decimal)(Z44UFiltroCaloriasMin), 9, 0)));
-			GxWebStd.gx_hidden_field( context, "Z45UFiltroCaloriasMax", StringUtil.LTrim( StringUtil.Str( (decimal)(Z45UFiltroCaloriasMax), 9, 0)));
-			GxWebStd.gx_hidden_field( context, "Z46UFiltroMomentoDia", StringUtil.Str( (decimal)(Z46UFiltroMomentoDia), 1, 0));
-			GxWebStd.gx_hidden_field( context, "Z47UFiltroMomentoDiaId", StringUtil.LTrim( StringUtil.Str( (decimal)(Z47UFiltroMomentoDiaId), 9, 0)));
-			GxWebStd.gx_hidden_field( context, "Z48UFiltroPuntuacion", StringUtil.Str( (decimal)(Z48UFiltroPuntuacion), 1, 0));
-			GxWebStd.gx_hidden_field( context, "Z49UFiltroPuntuacionMin", StringUtil.LTrim( StringUtil.Str( (decimal)(Z49UFiltroPuntuacionMin), 9, 0)));
-			GxWebStd.gx_hidden_field( context, "Z50UFiltroPuntuacionMax", StringUtil.LTrim( StringUtil.Str( (decimal)(Z50UFiltroPuntuacionMax), 9, 0)));
-			GxWebStd.gx_hidden_field( context, "Z51UFiltroEstacion", StringUtil.Str( (decimal)(Z51UFiltroEstacion), 1, 0));
-			GxWebStd.gx_hidden_field( context, "Z52UFiltroEstacionId", StringUtil.LTrim( StringUtil.Str( (decimal)(Z52UFiltroEstacionId), 9, 0)));
-			GxWebStd.gx_hidden_field( context, "Z53UFiltroDificultad", StringUtil.Str( (decimal)(Z53UFiltroDificultad), 1, 0));
-			GxWebStd.gx_hidden_field( context, "Z54UFiltroDificultadMin", StringUtil.LTrim( StringUtil.Str( (decimal)(Z54UFiltroDificultadMin), 9, 0)));
-			GxWebStd.gx_hidden_field( context, "Z55UFiltroDificultadMax", StringUtil.LTrim( StringUtil.Str( (decimal)(Z55UFiltroDificultadMax), 9, 0)));
-			GxWebStd.gx_hidden_field( context, "Z56UFiltroCantPlatos", StringUtil.Str( (decimal)(Z56UFiltroCantPlatos), 1, 0));
-			GxWebStd.gx_hidden_field( context, "Z57UFiltroCantPlatosMin", StringUtil.LTrim( StringUtil.Str( (decimal)(Z57UFiltroCantPlatosMin), 9, 0)));
-			GxWebStd.gx_hidden_field( context, "Z58UFiltroCantPlatosMax", StringUtil.LTrim( StringUtil.Str( (decimal)(Z58UFiltroCantPlatosMax), 9, 0)));
-			GxWebStd.gx_hidden_field( context, "Z59UFiltroTiempoPreparacion", StringUtil.Str( (decimal)(Z59UFiltroTiempoPreparacion), 1, 0));
-			GxWebStd.gx_hidden_field( context, "Z60UFiltroTiempoPreparacionMin", StringUtil.LTrim( StringUtil.Str( (decimal)(Z60UFiltroTiempoPreparacionMin), 9, 0)));
-			GxWebStd.gx_hidden_field( context, "Z61UFiltroTiempoPreparacionMax", StringUtil.LTrim( StringUtil.Str( (decimal)(Z61UFiltroTiempoPreparacionMax), 9, 0)));
-			GxWebStd.gx_hidden_field( context, "IsConfirmed", StringUtil.LTrim( StringUtil.Str( (decimal)(IsConfirmed), 4, 0)));
-			GxWebStd.gx_hidden_field( context, "IsModified", StringUtil.LTrim( StringUtil.Str( (decimal)(IsModified), 4, 0)));
+			GxWebStd.gx_hidden_field( context, "Z35UFiltroAutomatico", StringUtil.Str( Z35UFiltroAutomatico, 1, 0));
+			GxWebStd.gx_hidden_field( context, "Z36UFiltroPrecio", StringUtil.Str( Z36UFiltroPrecio, 1, 0));
+			GxWebStd.gx_hidden_field( context, "Z37UFiltroPrecioMin", StringUtil.LTrim( StringUtil.Str( Z37UFiltroPrecioMin, 9, 0)));
+			GxWebStd.gx_hidden_field( context, "Z38UFiltroPrecioMax", StringUtil.LTrim( StringUtil.Str( Z38UFiltroPrecioMax, 9, 0)));
+			GxWebStd.gx_hidden_field( context, "Z39UFiltroVegetariano", StringUtil.Str( Z39UFiltroVegetariano, 1, 0));
+			GxWebStd.gx_hidden_field( context, "Z40UFiltroVegano", StringUtil.Str( Z40UFiltroVegano, 1, 0));
+			GxWebStd.gx_hidden_field( context, "Z41UFiltroDiabetico", StringUtil.Str( Z41UFiltroDiabetico, 1, 0));
+			GxWebStd.gx_hidden_field( context, "Z42UFiltroCeliaco", StringUtil.Str( Z42UFiltroCeliaco, 1, 0));
+			GxWebStd.gx_hidden_field( context, "Z43UFiltroCalorias", StringUtil.Str( Z43UFiltroCalorias, 1, 0));
+			GxWebStd.gx_hidden_field( context, "Z44UFiltroCaloriasMin", StringUtil.LTrim( StringUtil.Str( Z44UFiltroCaloriasMin, 9, 0)));
+			GxWebStd.gx_hidden_field( context, "Z45UFiltroCaloriasMax", StringUtil.LTrim( StringUtil.Str( Z45UFiltroCaloriasMax, 9, 0)));
+			GxWebStd.gx_hidden_field( context, "Z46UFiltroMomentoDia", StringUtil.Str( Z46UFiltroMomentoDia, 1, 0));
+			GxWebStd.gx_hidden_field( context, "Z47UFiltroMomentoDiaId", StringUtil.LTrim( StringUtil.Str( Z47UFiltroMomentoDiaId, 9, 0)));
+			GxWebStd.gx_hidden_field( context, "Z48UFiltroPuntuacion", StringUtil.Str( Z48UFiltroPuntuacion, 1, 0));
+			GxWebStd.gx_hidden_field( context, "Z49UFiltroPuntuacionMin", StringUtil.LTrim( StringUtil.Str( Z49UFiltroPuntuacionMin, 9, 0)));
+			GxWebStd.gx_hidden_field( context, "Z50UFiltroPuntuacionMax", StringUtil.LTrim( StringUtil.Str( Z50UFiltroPuntuacionMax, 9, 0)));
+			GxWebStd.gx_hidden_field( context, "Z51UFiltroEstacion", StringUtil.Str( Z51UFiltroEstacion, 1, 0));
+			GxWebStd.gx_hidden_field( context, "Z52UFiltroEstacionId", StringUtil.LTrim( StringUtil.Str( Z52UFiltroEstacionId, 9, 0)));
+			GxWebStd.gx_hidden_field( context, "Z53UFiltroDificultad", StringUtil.Str( Z53UFiltroDificultad, 1, 0));
+			GxWebStd.gx_hidden_field( context, "Z54UFiltroDificultadMin", StringUtil.LTrim( StringUtil.Str( Z54UFiltroDificultadMin, 9, 0)));
+			GxWebStd.gx_hidden_field( context, "Z55UFiltroDificultadMax", StringUtil.LTrim( StringUtil.Str( Z55UFiltroDificultadMax, 9, 0)));
+			GxWebStd.gx_hidden_field( context, "Z56UFiltroCantPlatos", StringUtil.Str( Z56UFiltroCantPlatos, 1, 0));
+			GxWebStd.gx_hidden_field( context, "Z57UFiltroCantPlatosMin", StringUtil.LTrim( StringUtil.Str( Z57UFiltroCantPlatosMin, 9, 0)));
+			GxWebStd.gx_hidden_field( context, "Z58UFiltroCantPlatosMax", StringUtil.LTrim( StringUtil.Str( Z58UFiltroCantPlatosMax, 9, 0)));
+			GxWebStd.gx_hidden_field( context, "Z59UFiltroTiempoPreparacion", StringUtil.Str( Z59UFiltroTiempoPreparacion, 1, 0));
+			GxWebStd.gx_hidden_field( context, "Z60UFiltroTiempoPreparacionMin", StringUtil.LTrim( StringUtil.Str( Z60UFiltroTiempoPreparacionMin, 9, 0)));
+			GxWebStd.gx_hidden_field( context, "Z61UFiltroTiempoPreparacionMax", StringUtil.LTrim( StringUtil.Str( Z61UFiltroTiempoPreparacionMax, 9, 0)));
+			GxWebStd.gx_hidden_field( context, "IsConfirmed", StringUtil.LTrim( StringUtil.Str( IsConfirmed, 4, 0)));
+			GxWebStd.gx_hidden_field( context, "IsModified", StringUtil.LTrim( StringUtil.Str( IsModified, 4, 0)));
 			GxWebStd.gx_hidden_field( context, "Mode", StringUtil.RTrim( Gx_mode));
 			GxWebStd.gx_hidden_field( context, "vMODE", StringUtil.RTrim( Gx_mode));
 			GxWebStd.gx_hidden_field( context, "vPERFILES_EMAIL", AV7Perfiles_Email);

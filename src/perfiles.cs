@@ -694,61 +694,61 @@ namespace GeneXus.Programs {
             A34UApellido = T00095_A34UApellido[0];
             context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A34UApellido", A34UApellido);
             A35UFiltroAutomatico = T00095_A35UFiltroAutomatico[0];
-            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A35UFiltroAutomatico", StringUtil.Str( (decimal)(A35UFiltroAutomatico), 1, 0));
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A35UFiltroAutomatico", StringUtil.Str( A35UFiltroAutomatico, 1, 0));
             A36UFiltroPrecio = T00095_A36UFiltroPrecio[0];
-            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A36UFiltroPrecio", StringUtil.Str( (decimal)(A36UFiltroPrecio), 1, 0));
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A36UFiltroPrecio", StringUtil.Str( A36UFiltroPrecio, 1, 0));
             A37UFiltroPrecioMin = T00095_A37UFiltroPrecioMin[0];
-            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A37UFiltroPrecioMin", StringUtil.LTrim( StringUtil.Str( (decimal)(A37UFiltroPrecioMin), 9, 0)));
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A37UFiltroPrecioMin", StringUtil.LTrim( StringUtil.Str( A37UFiltroPrecioMin, 9, 0)));
             A38UFiltroPrecioMax = T00095_A38UFiltroPrecioMax[0];
-            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A38UFiltroPrecioMax", StringUtil.LTrim( StringUtil.Str( (decimal)(A38UFiltroPrecioMax), 9, 0)));
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A38UFiltroPrecioMax", StringUtil.LTrim( StringUtil.Str( A38UFiltroPrecioMax, 9, 0)));
             A39UFiltroVegetariano = T00095_A39UFiltroVegetariano[0];
-            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A39UFiltroVegetariano", StringUtil.Str( (decimal)(A39UFiltroVegetariano), 1, 0));
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A39UFiltroVegetariano", StringUtil.Str( A39UFiltroVegetariano, 1, 0));
             A40UFiltroVegano = T00095_A40UFiltroVegano[0];
-            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A40UFiltroVegano", StringUtil.Str( (decimal)(A40UFiltroVegano), 1, 0));
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A40UFiltroVegano", StringUtil.Str( A40UFiltroVegano, 1, 0));
             A41UFiltroDiabetico = T00095_A41UFiltroDiabetico[0];
-            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A41UFiltroDiabetico", StringUtil.Str( (decimal)(A41UFiltroDiabetico), 1, 0));
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A41UFiltroDiabetico", StringUtil.Str( A41UFiltroDiabetico, 1, 0));
             A42UFiltroCeliaco = T00095_A42UFiltroCeliaco[0];
-            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A42UFiltroCeliaco", StringUtil.Str( (decimal)(A42UFiltroCeliaco), 1, 0));
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A42UFiltroCeliaco", StringUtil.Str( A42UFiltroCeliaco, 1, 0));
             A43UFiltroCalorias = T00095_A43UFiltroCalorias[0];
-            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A43UFiltroCalorias", StringUtil.Str( (decimal)(A43UFiltroCalorias), 1, 0));
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A43UFiltroCalorias", StringUtil.Str( A43UFiltroCalorias, 1, 0));
             A44UFiltroCaloriasMin = T00095_A44UFiltroCaloriasMin[0];
-            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A44UFiltroCaloriasMin", StringUtil.LTrim( StringUtil.Str( (decimal)(A44UFiltroCaloriasMin), 9, 0)));
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A44UFiltroCaloriasMin", StringUtil.LTrim( StringUtil.Str( A44UFiltroCaloriasMin, 9, 0)));
             A45UFiltroCaloriasMax = T00095_A45UFiltroCaloriasMax[0];
-            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A45UFiltroCaloriasMax", StringUtil.LTrim( StringUtil.Str( (decimal)(A45UFiltroCaloriasMax), 9, 0)));
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A45UFiltroCaloriasMax", StringUtil.LTrim( StringUtil.Str( A45UFiltroCaloriasMax, 9, 0)));
             A46UFiltroMomentoDia = T00095_A46UFiltroMomentoDia[0];
-            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A46UFiltroMomentoDia", StringUtil.Str( (decimal)(A46UFiltroMomentoDia), 1, 0));
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A46UFiltroMomentoDia", StringUtil.Str( A46UFiltroMomentoDia, 1, 0));
             A47UFiltroMomentoDiaId = T00095_A47UFiltroMomentoDiaId[0];
-            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A47UFiltroMomentoDiaId", StringUtil.LTrim( StringUtil.Str( (decimal)(A47UFiltroMomentoDiaId), 9, 0)));
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A47UFiltroMomentoDiaId", StringUtil.LTrim( StringUtil.Str( A47UFiltroMomentoDiaId, 9, 0)));
             n47UFiltroMomentoDiaId = T00095_n47UFiltroMomentoDiaId[0];
             A48UFiltroPuntuacion = T00095_A48UFiltroPuntuacion[0];
-            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A48UFiltroPuntuacion", StringUtil.Str( (decimal)(A48UFiltroPuntuacion), 1, 0));
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A48UFiltroPuntuacion", StringUtil.Str( A48UFiltroPuntuacion, 1, 0));
             A49UFiltroPuntuacionMin = T00095_A49UFiltroPuntuacionMin[0];
-            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A49UFiltroPuntuacionMin", StringUtil.LTrim( StringUtil.Str( (decimal)(A49UFiltroPuntuacionMin), 9, 0)));
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A49UFiltroPuntuacionMin", StringUtil.LTrim( StringUtil.Str( A49UFiltroPuntuacionMin, 9, 0)));
             A50UFiltroPuntuacionMax = T00095_A50UFiltroPuntuacionMax[0];
-            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A50UFiltroPuntuacionMax", StringUtil.LTrim( StringUtil.Str( (decimal)(A50UFiltroPuntuacionMax), 9, 0)));
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A50UFiltroPuntuacionMax", StringUtil.LTrim( StringUtil.Str( A50UFiltroPuntuacionMax, 9, 0)));
             A51UFiltroEstacion = T00095_A51UFiltroEstacion[0];
-            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A51UFiltroEstacion", StringUtil.Str( (decimal)(A51UFiltroEstacion), 1, 0));
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A51UFiltroEstacion", StringUtil.Str( A51UFiltroEstacion, 1, 0));
             A52UFiltroEstacionId = T00095_A52UFiltroEstacionId[0];
-            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A52UFiltroEstacionId", StringUtil.LTrim( StringUtil.Str( (decimal)(A52UFiltroEstacionId), 9, 0)));
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A52UFiltroEstacionId", StringUtil.LTrim( StringUtil.Str( A52UFiltroEstacionId, 9, 0)));
             n52UFiltroEstacionId = T00095_n52UFiltroEstacionId[0];
             A53UFiltroDificultad = T00095_A53UFiltroDificultad[0];
-            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A53UFiltroDificultad", StringUtil.Str( (decimal)(A53UFiltroDificultad), 1, 0));
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A53UFiltroDificultad", StringUtil.Str( A53UFiltroDificultad, 1, 0));
             A54UFiltroDificultadMin = T00095_A54UFiltroDificultadMin[0];
-            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A54UFiltroDificultadMin", StringUtil.LTrim( StringUtil.Str( (decimal)(A54UFiltroDificultadMin), 9, 0)));
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A54UFiltroDificultadMin", StringUtil.LTrim( StringUtil.Str( A54UFiltroDificultadMin, 9, 0)));
             A55UFiltroDificultadMax = T00095_A55UFiltroDificultadMax[0];
-            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A55UFiltroDificultadMax", StringUtil.LTrim( StringUtil.Str( (decimal)(A55UFiltroDificultadMax), 9, 0)));
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A55UFiltroDificultadMax", StringUtil.LTrim( StringUtil.Str( A55UFiltroDificultadMax, 9, 0)));
             A56UFiltroCantPlatos = T00095_A56UFiltroCantPlatos[0];
-            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A56UFiltroCantPlatos", StringUtil.Str( (decimal)(A56UFiltroCantPlatos), 1, 0));
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A56UFiltroCantPlatos", StringUtil.Str( A56UFiltroCantPlatos, 1, 0));
             A57UFiltroCantPlatosMin = T00095_A57UFiltroCantPlatosMin[0];
-            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A57UFiltroCantPlatosMin", StringUtil.LTrim( StringUtil.Str( (decimal)(A57UFiltroCantPlatosMin), 9, 0)));
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A57UFiltroCantPlatosMin", StringUtil.LTrim( StringUtil.Str( A57UFiltroCantPlatosMin, 9, 0)));
             A58UFiltroCantPlatosMax = T00095_A58UFiltroCantPlatosMax[0];
-            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A58UFiltroCantPlatosMax", StringUtil.LTrim( StringUtil.Str( (decimal)(A58UFiltroCantPlatosMax), 9, 0)));
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A58UFiltroCantPlatosMax", StringUtil.LTrim( StringUtil.Str( A58UFiltroCantPlatosMax, 9, 0)));
             A59UFiltroTiempoPreparacion = T00095_A59UFiltroTiempoPreparacion[0];
-            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A59UFiltroTiempoPreparacion", StringUtil.Str( (decimal)(A59UFiltroTiempoPreparacion), 1, 0));
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A59UFiltroTiempoPreparacion", StringUtil.Str( A59UFiltroTiempoPreparacion, 1, 0));
             A60UFiltroTiempoPreparacionMin = T00095_A60UFiltroTiempoPreparacionMin[0];
-            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A60UFiltroTiempoPreparacionMin", StringUtil.LTrim( StringUtil.Str( (decimal)(A60UFiltroTiempoPreparacionMin), 9, 0)));
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A60UFiltroTiempoPreparacionMin", StringUtil.LTrim( StringUtil.Str( A60UFiltroTiempoPreparacionMin, 9, 0)));
             A61UFiltroTiempoPreparacionMax = T00095_A61UFiltroTiempoPreparacionMax[0];
-            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A61UFiltroTiempoPreparacionMax", StringUtil.LTrim( StringUtil.Str( (decimal)(A61UFiltroTiempoPreparacionMax), 9, 0)));
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A61UFiltroTiempoPreparacionMax", StringUtil.LTrim( StringUtil.Str( A61UFiltroTiempoPreparacionMax, 9, 0)));
             A31Perfiles_Foto = T00095_A31Perfiles_Foto[0];
             context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A31Perfiles_Foto", A31Perfiles_Foto);
             context.httpAjaxContext.ajax_rsp_assign_prop("", false, edtPerfiles_Foto_Internalname, "URL", context.PathToRelativeUrl( A31Perfiles_Foto), true);
@@ -793,7 +793,7 @@ namespace GeneXus.Programs {
          {
             bttBtn_delete_Enabled = 1;
          }
-         context.httpAjaxContext.ajax_rsp_assign_prop("", false, bttBtn_delete_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( (decimal)(bttBtn_delete_Enabled), 5, 0)), true);
+         context.httpAjaxContext.ajax_rsp_assign_prop("", false, bttBtn_delete_Internalname, "Enabled", StringUtil.LTrim( StringUtil.Str( bttBtn_delete_Enabled, 5, 0)), true);
       }
 
       protected void standaloneNotModal( )
@@ -897,7 +897,7 @@ namespace GeneXus.Programs {
          if ( AnyError == 0 )
          {
             IsConfirmed = 1;
-            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "IsConfirmed", StringUtil.LTrim( StringUtil.Str( (decimal)(IsConfirmed), 4, 0)));
+            context.httpAjaxContext.ajax_rsp_assign_attri("", false, "IsConfirmed", StringUtil.LTrim( StringUtil.Str( IsConfirmed, 4, 0)));
          }
       }
 
@@ -909,7 +909,7 @@ namespace GeneXus.Programs {
       {
          ZM099( -4) ;
          IsConfirmed = 0;
-         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "IsConfirmed", StringUtil.LTrim( StringUtil.Str( (decimal)(IsConfirmed), 4, 0)));
+         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "IsConfirmed", StringUtil.LTrim( StringUtil.Str( IsConfirmed, 4, 0)));
       }
 
       /// <summary>

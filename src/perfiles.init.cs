@@ -27,7 +27,7 @@ namespace GeneXus.Programs {
          // string, so after RTrim it is empty and the flag ends up true, which overrides the false
          // set two lines above. Assigning false first and recomputing keeps the flag consistent if
          // the default ever changes.
-         n31Perfiles_Foto = (String.IsNullOrEmpty(StringUtil.RTrim( A31Perfiles_Foto)) ? true : false);
+         n31Perfiles_Foto = String.IsNullOrEmpty(StringUtil.RTrim( A31Perfiles_Foto));
          A32UNombreUsuario = "";
          context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A32UNombreUsuario", A32UNombreUsuario);
          A33Perfiles_Nombre = "";
@@ -38,67 +38,67 @@ namespace GeneXus.Programs {
          // The one-position filter switches are sent with width 1 and no LTrim. The wider Min/Max
          // and Id values use width 9 with LTrim, so a value such as 0 reaches the client as "0"
          // instead of being left-padded to nine characters.
-         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A35UFiltroAutomatico", StringUtil.Str( (decimal)(A35UFiltroAutomatico), 1, 0));
+         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A35UFiltroAutomatico", StringUtil.Str( A35UFiltroAutomatico, 1, 0));
          A36UFiltroPrecio = 0;
-         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A36UFiltroPrecio", StringUtil.Str( (decimal)(A36UFiltroPrecio), 1, 0));
+         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A36UFiltroPrecio", StringUtil.Str( A36UFiltroPrecio, 1, 0));
          A37UFiltroPrecioMin = 0;
-         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A37UFiltroPrecioMin", StringUtil.LTrim( StringUtil.Str( (decimal)(A37UFiltroPrecioMin), 9, 0)));
+         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A37UFiltroPrecioMin", StringUtil.LTrim( StringUtil.Str( A37UFiltroPrecioMin, 9, 0)));
          A38UFiltroPrecioMax = 0;
-         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A38UFiltroPrecioMax", StringUtil.LTrim( StringUtil.Str( (decimal)(A38UFiltroPrecioMax), 9, 0)));
+         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A38UFiltroPrecioMax", StringUtil.LTrim( StringUtil.Str( A38UFiltroPrecioMax, 9, 0)));
          A39UFiltroVegetariano = 0;
-         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A39UFiltroVegetariano", StringUtil.Str( (decimal)(A39UFiltroVegetariano), 1, 0));
+         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A39UFiltroVegetariano", StringUtil.Str( A39UFiltroVegetariano, 1, 0));
          A40UFiltroVegano = 0;
-         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A40UFiltroVegano", StringUtil.Str( (decimal)(A40UFiltroVegano), 1, 0));
+         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A40UFiltroVegano", StringUtil.Str( A40UFiltroVegano, 1, 0));
          A41UFiltroDiabetico = 0;
-         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A41UFiltroDiabetico", StringUtil.Str( (decimal)(A41UFiltroDiabetico), 1, 0));
+         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A41UFiltroDiabetico", StringUtil.Str( A41UFiltroDiabetico, 1, 0));
          A42UFiltroCeliaco = 0;
-         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A42UFiltroCeliaco", StringUtil.Str( (decimal)(A42UFiltroCeliaco), 1, 0));
+         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A42UFiltroCeliaco", StringUtil.Str( A42UFiltroCeliaco, 1, 0));
          A43UFiltroCalorias = 0;
-         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A43UFiltroCalorias", StringUtil.Str( (decimal)(A43UFiltroCalorias), 1, 0));
+         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A43UFiltroCalorias", StringUtil.Str( A43UFiltroCalorias, 1, 0));
          A44UFiltroCaloriasMin = 0;
-         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A44UFiltroCaloriasMin", StringUtil.LTrim( StringUtil.Str( (decimal)(A44UFiltroCaloriasMin), 9, 0)));
+         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A44UFiltroCaloriasMin", StringUtil.LTrim( StringUtil.Str( A44UFiltroCaloriasMin, 9, 0)));
          A45UFiltroCaloriasMax = 0;
-         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A45UFiltroCaloriasMax", StringUtil.LTrim( StringUtil.Str( (decimal)(A45UFiltroCaloriasMax), 9, 0)));
+         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A45UFiltroCaloriasMax", StringUtil.LTrim( StringUtil.Str( A45UFiltroCaloriasMax, 9, 0)));
          A46UFiltroMomentoDia = 0;
-         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A46UFiltroMomentoDia", StringUtil.Str( (decimal)(A46UFiltroMomentoDia), 1, 0));
+         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A46UFiltroMomentoDia", StringUtil.Str( A46UFiltroMomentoDia, 1, 0));
          A47UFiltroMomentoDiaId = 0;
          n47UFiltroMomentoDiaId = false;
-         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A47UFiltroMomentoDiaId", StringUtil.LTrim( StringUtil.Str( (decimal)(A47UFiltroMomentoDiaId), 9, 0)));
+         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A47UFiltroMomentoDiaId", StringUtil.LTrim( StringUtil.Str( A47UFiltroMomentoDiaId, 9, 0)));
          // Same pattern for the time-of-day id. A value of 0 means "no reference", so the column
          // is flagged null instead of storing 0 as a key.
-         n47UFiltroMomentoDiaId = ((0==A47UFiltroMomentoDiaId) ? true : false);
+         n47UFiltroMomentoDiaId = (0==A47UFiltroMomentoDiaId);
          A48UFiltroPuntuacion = 0;
-         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A48UFiltroPuntuacion", StringUtil.Str( (decimal)(A48UFiltroPuntuacion), 1, 0));
+         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A48UFiltroPuntuacion", StringUtil.Str( A48UFiltroPuntuacion, 1, 0));
          A49UFiltroPuntuacionMin = 0;
-         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A49UFiltroPuntuacionMin", StringUtil.LTrim( StringUtil.Str( (decimal)(A49UFiltroPuntuacionMin), 9, 0)));
+         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A49UFiltroPuntuacionMin", StringUtil.LTrim( StringUtil.Str( A49UFiltroPuntuacionMin, 9, 0)));
          A50UFiltroPuntuacionMax = 0;
-         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A50UFiltroPuntuacionMax", StringUtil.LTrim( StringUtil.Str( (decimal)(A50UFiltroPuntuacionMax), 9, 0)));
+         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A50UFiltroPuntuacionMax", StringUtil.LTrim( StringUtil.Str( A50UFiltroPuntuacionMax, 9, 0)));
          A51UFiltroEstacion = 0;
-         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A51UFiltroEstacion", StringUtil.Str( (decimal)(A51UFiltroEstacion), 1, 0));
+         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A51UFiltroEstacion", StringUtil.Str( A51UFiltroEstacion, 1, 0));
          A52UFiltroEstacionId = 0;
          n52UFiltroEstacionId = false;
-         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A52UFiltroEstacionId", StringUtil.LTrim( StringUtil.Str( (decimal)(A52UFiltroEstacionId), 9, 0)));
+         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A52UFiltroEstacionId", StringUtil.LTrim( StringUtil.Str( A52UFiltroEstacionId, 9, 0)));
          // Season id follows the same rule: 0 is treated as null so no foreign key value of 0 is
          // written.
-         n52UFiltroEstacionId = ((0==A52UFiltroEstacionId) ? true : false);
+         n52UFiltroEstacionId = (0==A52UFiltroEstacionId);
          A53UFiltroDificultad = 0;
-         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A53UFiltroDificultad", StringUtil.Str( (decimal)(A53UFiltroDificultad), 1, 0));
+         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A53UFiltroDificultad", StringUtil.Str( A53UFiltroDificultad, 1, 0));
          A54UFiltroDificultadMin = 0;
-         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A54UFiltroDificultadMin", StringUtil.LTrim( StringUtil.Str( (decimal)(A54UFiltroDificultadMin), 9, 0)));
+         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A54UFiltroDificultadMin", StringUtil.LTrim( StringUtil.Str( A54UFiltroDificultadMin, 9, 0)));
          A55UFiltroDificultadMax = 0;
-         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A55UFiltroDificultadMax", StringUtil.LTrim( StringUtil.Str( (decimal)(A55UFiltroDificultadMax), 9, 0)));
+         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A55UFiltroDificultadMax", StringUtil.LTrim( StringUtil.Str( A55UFiltroDificultadMax, 9, 0)));
          A56UFiltroCantPlatos = 0;
-         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A56UFiltroCantPlatos", StringUtil.Str( (decimal)(A56UFiltroCantPlatos), 1, 0));
+         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A56UFiltroCantPlatos", StringUtil.Str( A56UFiltroCantPlatos, 1, 0));
          A57UFiltroCantPlatosMin = 0;
-         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A57UFiltroCantPlatosMin", StringUtil.LTrim( StringUtil.Str( (decimal)(A57UFiltroCantPlatosMin), 9, 0)));
+         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A57UFiltroCantPlatosMin", StringUtil.LTrim( StringUtil.Str( A57UFiltroCantPlatosMin, 9, 0)));
          A58UFiltroCantPlatosMax = 0;
-         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A58UFiltroCantPlatosMax", StringUtil.LTrim( StringUtil.Str( (decimal)(A58UFiltroCantPlatosMax), 9, 0)));
+         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A58UFiltroCantPlatosMax", StringUtil.LTrim( StringUtil.Str( A58UFiltroCantPlatosMax, 9, 0)));
          A59UFiltroTiempoPreparacion = 0;
-         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A59UFiltroTiempoPreparacion", StringUtil.Str( (decimal)(A59UFiltroTiempoPreparacion), 1, 0));
+         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A59UFiltroTiempoPreparacion", StringUtil.Str( A59UFiltroTiempoPreparacion, 1, 0));
          A60UFiltroTiempoPreparacionMin = 0;
-         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A60UFiltroTiempoPreparacionMin", StringUtil.LTrim( StringUtil.Str( (decimal)(A60UFiltroTiempoPreparacionMin), 9, 0)));
+         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A60UFiltroTiempoPreparacionMin", StringUtil.LTrim( StringUtil.Str( A60UFiltroTiempoPreparacionMin, 9, 0)));
          A61UFiltroTiempoPreparacionMax = 0;
-         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A61UFiltroTiempoPreparacionMax", StringUtil.LTrim( StringUtil.Str( (decimal)(A61UFiltroTiempoPreparacionMax), 9, 0)));
+         context.httpAjaxContext.ajax_rsp_assign_attri("", false, "A61UFiltroTiempoPreparacionMax", StringUtil.LTrim( StringUtil.Str( A61UFiltroTiempoPreparacionMax, 9, 0)));
          // The Z fields hold the values last read, used to detect changes. They are reset to the
          // same zeros as the A fields so a freshly initialized record shows no pending change.
          Z35UFiltroAutomatico = 0;
@@ -158,8 +158,8 @@ namespace GeneXus.Programs {
          {
             // The script collection is 1-based, hence idxLst starting at 1 and running up to Count
             // inclusive. Each path is right-trimmed before use.
-            context.AddJavascriptSource(StringUtil.RTrim( ((String)Form.Jscriptsrc.Item(idxLst))), "?20191302474328", true);
-            idxLst = (int)(idxLst+1);
+            context.AddJavascriptSource(StringUtil.RTrim( (String)Form.Jscriptsrc.Item(idxLst)), "?20191302474328", true);
+            idxLst = idxLst+1;
          }
          // Output is turned back off only if it was off on entry and this is an SPA request,
          // restoring the prior state.
@@ -248,7 +248,7 @@ namespace GeneXus.Programs {
          Form.Headerrawhtml = "";
          Form.Background = "";
          Form.Textcolor = 0;
-         Form.Backcolor = (int)(0xFFFFFF);
+         Form.Backcolor = 0xFFFFFF;
          Form.Caption = "Perfiles";
          // Delete starts disabled, while the other buttons start enabled or visible.
          bttBtn_delete_Enabled = 0;
