@@ -572,7 +572,7 @@ namespace GeneXus.Programs {
 						// The log line records the posted mode so a rejected request can be
 						// traced. It is written before the 403 response, and the method returns
 						// before any field reaches standaloneNotModal.
-						GXUtil.WriteLog("perfiles:[SecurityCheckFailed value for]"+"Gx_mode:"+StringUtil.RTrim( context.localUtil.Format( Gx_mode, "@!")));
+						GXUtil.WriteLog("perfiles:[SecurityCheckFailed value for]Gx_mode:"+StringUtil.RTrim( context.localUtil.Format( Gx_mode, "@!")));
 						GxWebError = 1 ;
 						context.HttpContext.Response.StatusDescription = 403.ToString();
 						context.HttpContext.Response.StatusCode = 403;

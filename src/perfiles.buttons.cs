@@ -21,22 +21,23 @@ namespace GeneXus.Programs {
          // other status counts as a row being available.
          if ( (pr_datastore1.getStatus(4) == 101) )
          {
-            // A missing profile is reported against the e-mail field and sets AnyError, but the
-            // JSON reply is still written so the client always gets a well-formed array.
+            // An e-mail missing from Usuarios is reported against the e-mail field and sets
+            // AnyError, but the JSON reply is still written so the client always gets a
+            // well-formed array.
             GX_msglist.addItem("No existe 'Perfiles Usuarios'.", "ForeignKeyNotFound", 1, "PERFILES_EMAIL");
             AnyError = 1;
             GX_FocusControl = edtPerfiles_Email_Internalname;
             context.httpAjaxContext.ajax_rsp_assign_attri("", false, "GX_FocusControl", GX_FocusControl);
          }
          GxWebStd.set_html_headers( context, 0, "", "");
-         // The reply body is "[[]]" when the profile exists and "[[],101]" when it does not. The
+         // The reply body is "[[]]" when the user exists and "[[],101]" when it does not. The
          // status must be read before close(4) below, because the cursor is no longer consulted
          // afterwards.
-         context.GX_webresponse.AddString("[["+"");
+         context.GX_webresponse.AddString("[[");
          context.GX_webresponse.AddString("]");
          if ( (pr_datastore1.getStatus(4) == 101) )
          {
-            context.GX_webresponse.AddString(","+"101");
+            context.GX_webresponse.AddString(",101");
          }
          context.GX_webresponse.AddString("]");
          pr_datastore1.close(4);
@@ -191,14 +192,6 @@ namespace GeneXus.Programs {
       protected void getEqualNoModal( )
       {
          GetKey099( ) ;
-         if ( RcdFound9 == 0 )
-         {
-            /* Not found. */
-         }
-         else
-         {
-            /* Found. */
-         }
          // The full row is read whether or not GetKey099 found it; getByPrimaryKey handles both
          // cases itself.
          getByPrimaryKey( ) ;

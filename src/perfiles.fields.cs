@@ -376,7 +376,6 @@ namespace GeneXus.Programs
 		private bool n47UFiltroMomentoDiaId ;
 		private bool n52UFiltroEstacionId ;
 		private bool wbErr ;
-		private bool wbTemp ;
 		private string A31Perfiles_Foto ;
 		private string A32UNombreUsuario ;
 		private string A33Perfiles_Nombre ;

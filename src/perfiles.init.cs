@@ -367,7 +367,7 @@ namespace GeneXus.Programs {
          context.GX_webresponse.AddString(isValidOutput.ToJSonString());
          // The content type is switched to JSON because this method answers an Ajax field
          // validation, not a page render.
-         wbTemp = context.ResponseContentType("application/json");
+         context.ResponseContentType("application/json");
       }
 
       public override bool SupportAjaxEvent( )

@@ -125,10 +125,9 @@ namespace GeneXus.Application
          }
       }
 
-      public bool ResponseContentType(string contentType)
+      public void ResponseContentType(string contentType)
       {
          HttpContext.Response.ContentType = contentType;
-         return true;
       }
 
       public void AddJavascriptSource(string file, string query, bool isDeferred)
